@@ -228,7 +228,7 @@ namespace Sugupuu
                         arrISIKUD.Add(cISIKUD);
                     }
                 }
-                SORT2 cSORT = new SORT2();
+                paneel.SORT cSORT = new paneel.SORT();
                 arrISIKUD.Sort(cSORT);
                 return arrISIKUD;
             }

@@ -86,7 +86,7 @@ namespace Sugupuu
                 KoostaPersonaalFotod();
                 //-------------FOTO--------------
 
-                KopeeriAjutisedVaartused(UusPerekond);
+                KopeeriAjutisedVaartused();
                 VärskendaIsik(m_ideValitud);
                 KuvaTegevus(VAATEAKEN.PUU);
                 LisaTEGEVUSPluss();
@@ -549,7 +549,7 @@ namespace Sugupuu
                 SalvestaKoikFotod();
                 KoostaPersonaalFotod();
                 //-------------FOTO--------------
-                KopeeriAjutisedVaartused(UusPerekond);
+                KopeeriAjutisedVaartused();
                 VärskendaIsik(m_ideValitud);
                 KuvaTegevus(VAATEAKEN.PUU);
                 LisaTEGEVUSPluss();

@@ -358,12 +358,12 @@ namespace Sugupuu
                 nimed.m_strTagaLiide = dlgTeadmataPerekond.MNimeLiideLiit.Text;
 
                 if (dlgTeadmataPerekond.MSündKuupäevBoks.Tekst != "" || dlgTeadmataPerekond.MSündKohtBoks.Text != "")
-                    mees.LisaMuudaFakt(new FTÄHENDUSED().SÜND, dlgTeadmataPerekond.MSündKuupäevBoks.Tekst, dlgTeadmataPerekond.MSündKohtBoks.Text);
+                    mees.LisaMuudaFakt(new FTÄHENDUSED().SÜND, dlgTeadmataPerekond.MSündKuupäevBoks.Tekst, dlgTeadmataPerekond.MSündKohtBoks.Text, null, null, null);
                 // A death fact is stored only when the deceased box is ticked, even if a date or
                 // place was typed.
                 if (dlgTeadmataPerekond.MSurmKuupäevBoks.Tekst != "" || dlgTeadmataPerekond.MSurmKohtBoks.Text != "")
                     if (dlgTeadmataPerekond.MSurnudRuut.Checked)
-                        mees.LisaMuudaFakt(new FTÄHENDUSED().SURM, dlgTeadmataPerekond.MSurmKuupäevBoks.Tekst, dlgTeadmataPerekond.MSurmKohtBoks.Text);
+                        mees.LisaMuudaFakt(new FTÄHENDUSED().SURM, dlgTeadmataPerekond.MSurmKuupäevBoks.Tekst, dlgTeadmataPerekond.MSurmKohtBoks.Text, null, null, null);
                 mees.m_KONTAKT.m_strEPost = dlgTeadmataPerekond.MEPostBoks.Text;
 
                 ISIK naine = new ISIK();
@@ -380,10 +380,10 @@ namespace Sugupuu
                 nimen.m_strTagaLiide = dlgTeadmataPerekond.NNimeLiideLiit.Text;
 
                 if (dlgTeadmataPerekond.NSündKuupäevBoks.Tekst != "" || dlgTeadmataPerekond.NSündKohtBoks.Text != "")
-                    naine.LisaMuudaFakt(new FTÄHENDUSED().SÜND, dlgTeadmataPerekond.NSündKuupäevBoks.Tekst, dlgTeadmataPerekond.NSündKohtBoks.Text);
+                    naine.LisaMuudaFakt(new FTÄHENDUSED().SÜND, dlgTeadmataPerekond.NSündKuupäevBoks.Tekst, dlgTeadmataPerekond.NSündKohtBoks.Text, null, null, null);
                 if (dlgTeadmataPerekond.NSurmKuupäevBoks.Tekst != "" || dlgTeadmataPerekond.NSurmKohtBoks.Text != "")
                     if (dlgTeadmataPerekond.NSurnudRuut.Checked)
-                        naine.LisaMuudaFakt(new FTÄHENDUSED().SURM, dlgTeadmataPerekond.NSurmKuupäevBoks.Tekst, dlgTeadmataPerekond.NSurmKohtBoks.Text);
+                        naine.LisaMuudaFakt(new FTÄHENDUSED().SURM, dlgTeadmataPerekond.NSurmKuupäevBoks.Tekst, dlgTeadmataPerekond.NSurmKohtBoks.Text, null, null, null);
                 naine.m_KONTAKT.m_strEPost = dlgTeadmataPerekond.NEPostBoks.Text;
 
                 PEREKOND abielu = new PEREKOND();
@@ -392,7 +392,7 @@ namespace Sugupuu
                 abielu.m_ideMees = mees.m_IDE.TooKoopia();
                 abielu.m_ideNaine = naine.m_IDE.TooKoopia();
                 if (dlgTeadmataPerekond.AbiellumiseKuupäevBoks.Tekst != "" || dlgTeadmataPerekond.AbiellumiseKohtBoks.Text != "")
-                    abielu.LisaMuudaFakt(new FTÄHENDUSED().ABIELU, dlgTeadmataPerekond.AbiellumiseKuupäevBoks.Tekst, dlgTeadmataPerekond.AbiellumiseKohtBoks.Text);
+                    abielu.LisaMuudaFakt(new FTÄHENDUSED().ABIELU, dlgTeadmataPerekond.AbiellumiseKuupäevBoks.Tekst, dlgTeadmataPerekond.AbiellumiseKohtBoks.Text, null, null, null);
                 // The list index is shifted by one and parsed as the numeric value of PERESTAATUS,
                 // so the first entry maps to value 1. With nothing selected, the index -1 becomes
                 // value 0.

@@ -53,13 +53,13 @@ namespace Sugupuu.paneel {
       }
     }
     /// <summary>
-    /// Shows exactly one view (or none for MITTETEHA), refreshes it, then refreshes the people
+    /// Shows exactly one view (or none for PUUDUB), refreshes it, then refreshes the people
     /// list, toolbar, status and info panel, which depend on the current view.
     /// </summary>
     public void KuvaVaateAken( VAATEAKEN vaateaken ) {
       m_VAATEAKEN = vaateaken;
       switch(m_VAATEAKEN) {
-        case VAATEAKEN.MITTETEHA:
+        case VAATEAKEN.PUUDUB:
           m_cPuuAken.Visible = false;
           m_cFotodAken.Visible = false;
           m_cJoonisedAken.Visible = false;

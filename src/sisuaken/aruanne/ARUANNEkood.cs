@@ -4,7 +4,6 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Sugupuu;
-using Sugupuu.util;
 using Sugupuu.objektid;
 using Sugupuu.sisuaken.aruanne.element;
 

@@ -1,6 +1,5 @@
 using Sugupuu.sisuaken.aruanne;
 using Sugupuu.sisuaken.aruanne.element;
-using Sugupuu.sisuaken.sisu;
 using Sugupuu.objektid;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using static Sugupuu.util.TRANSLATOR;
 using System.Windows.Forms;
 
 namespace Sugupuu.sisuaken.foto

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Sugupuu.dialoog;
-using static Sugupuu.util.TRANSLATOR;
 
 namespace Sugupuu.sisuaken.foto
 {

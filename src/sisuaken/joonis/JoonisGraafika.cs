@@ -2,8 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Sugupuu.objektid;
 using Sugupuu.paneel;
-using Sugupuu.util;
-using static Sugupuu.util.TRANSLATOR;
 
 namespace Sugupuu.sisuaken.joonis
 {

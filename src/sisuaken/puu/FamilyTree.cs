@@ -2,7 +2,6 @@ using Sugupuu.dialoog;
 using Sugupuu.info;
 using Sugupuu.juhtija;
 using Sugupuu.objektid;
-using Sugupuu.p2hi;
 using Sugupuu.paneel;
 using Sugupuu.Properties;
 using System;
@@ -40,7 +39,7 @@ namespace Sugupuu.sisuaken.puu
                     // kas on laps
                     if (m_IsikLaps != null)
                     {
-                        m_cRaam.LisaUusPerekond(m_IsikLaps);
+                        m_cRaam.LisaVanemad(m_IsikLaps);
                     }
                 }
             }

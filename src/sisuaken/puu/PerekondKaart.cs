@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Drawing.Imaging;
 using Sugupuu.objektid;
-using Sugupuu.andmebaas;
 using Sugupuu.juhtija;
 
 namespace Sugupuu.sisuaken.puu

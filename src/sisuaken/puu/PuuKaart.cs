@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using Sugupuu.objektid;
-using Sugupuu.andmebaas;
 
 namespace Sugupuu.sisuaken.puu
 {
@@ -18,12 +17,12 @@ namespace Sugupuu.sisuaken.puu
       public PuuKaart m_cEmaVasakKaart = null;
       public PuuKaart m_cEmaParemKaart = null;
       public PuuKaart m_cPartnerKaart = null;
-      public POOL m_POOL = null;
+      public POOL m_POOL;
       public bool m_bLapsKaart = false;
 
       // -----------------------------------------------
       public int m_nLoendur = 0;
-      public KAARTSUURUS m_KSUURUS = null;
+      public KAARTSUURUS m_KSUURUS;
 
       public int m_nLisaLaius = 0;
       public int m_nLisaX = 0;
