@@ -471,6 +471,46 @@ public partial class RaamAken : Form
         }
     }
 
+    /// <summary>
+    /// Stand-in portrait for a person without one: the picture for a woman, or for a man for any
+    /// other sex, taken from the smallest resource at least that high (24, 32, 64, 128, else the
+    /// full one) and scaled to the height with its proportions. A height of 0 or less gives 1.
+    /// Each call returns a new bitmap; the resource itself is cached and never disposed.
+    /// </summary>
+    public Bitmap TooAsendusFoto(SUGU sugu, int nKõrgus)
+    {
+        Bitmap bmAllikas;
+        if (sugu == SUGU.NAINE)
+        {
+            bmAllikas = nKõrgus <= 24 ? Properties.Resources.naine24 : nKõrgus <= 32 ? Properties.Resources.naine32 :
+                nKõrgus <= 64 ? Properties.Resources.naine64 : nKõrgus <= 128 ? Properties.Resources.naine128 : Properties.Resources.Naine;
+        }
+        else
+        {
+            bmAllikas = nKõrgus <= 24 ? Properties.Resources.mees24 : nKõrgus <= 32 ? Properties.Resources.mees32 :
+                nKõrgus <= 64 ? Properties.Resources.mees64 : nKõrgus <= 128 ? Properties.Resources.mees128 : Properties.Resources.Mees;
+        }
+
+        nKõrgus = System.Math.Max(1, nKõrgus);
+        var bmFoto = new Bitmap(System.Math.Max(1, nKõrgus * bmAllikas.Width / bmAllikas.Height), nKõrgus);
+        using (var g = Graphics.FromImage(bmFoto))
+        {
+            g.DrawImage(bmAllikas, 0, 0, bmFoto.Width, bmFoto.Height);
+        }
+
+        return bmFoto;
+    }
+
+    /// <summary>
+    /// Size of a portrait drawn nLaius wide: 3 wide to 4 high, so the diagram's circle frame (a
+    /// square of the card width centred on the card's height) stays inside the card. For example
+    /// 18 gives 18x24, 36 gives 36x48 and 66 gives 66x88.
+    /// </summary>
+    public Size TooFotoSuurus(int nLaius)
+    {
+        return new Size(nLaius, nLaius * 4 / 3);
+    }
+
     private void LaadiProjekt()
     {
         var arrISIK = File.ReadAllLines(m_strProjektiKaust + "\\ISIKUD.txt").ToList();
