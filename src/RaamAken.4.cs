@@ -34,7 +34,8 @@ namespace Sugupuu
             PerekonnadDlg cPerekondadDlg = new PerekonnadDlg(this); //Kas on olemas sellised vanemad?
             cPerekondadDlg.Text = "Merge parents " + IsikValitud.TooNimi();
             if (cPerekondadDlg.ShowDialog() == DialogResult.OK) {
-                PEREKOND Perekond = cPerekondadDlg.m_PerekondTulem;
+                // The dialog returns a copy, so the child is added to the stored family.
+                PEREKOND Perekond = TooPerekond(cPerekondadDlg.m_PerekondTulem.m_nID);
                 if (!SaabPerekondaLiita(Perekond)) {
                     MessageBox.Show("This family cannot be merged.");
                     cPerekondadDlg.Dispose();

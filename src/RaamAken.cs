@@ -433,6 +433,59 @@ namespace Sugupuu
             VarskendaTooriba();
         }
 
+        /// <summary>
+        /// Restores the state before the last change and moves that before/after pair onto the
+        /// m_arrUUESTI lists, so Edasi can redo it.
+        /// </summary>
+        public void Tagasi()
+        {
+            TEGEVUS Miinus = m_arrTAGASIMiinus.Last();
+            TEGEVUS Pluss = m_arrTAGASIPluss.Last();
+            m_arrTAGASIMiinus.RemoveAt(m_arrTAGASIMiinus.Count - 1);
+            m_arrTAGASIPluss.RemoveAt(m_arrTAGASIPluss.Count - 1);
+            m_arrUUESTIMiinus.Add(Miinus);
+            m_arrUUESTIPluss.Add(Pluss);
+            TaastaTEGEVUS(Miinus);
+        }
+
+        /// <summary>
+        /// Restores the state after the last undone change and moves its pair back onto the
+        /// m_arrTAGASI lists.
+        /// </summary>
+        public void Edasi()
+        {
+            TEGEVUS Miinus = m_arrUUESTIMiinus.Last();
+            TEGEVUS Pluss = m_arrUUESTIPluss.Last();
+            m_arrUUESTIMiinus.RemoveAt(m_arrUUESTIMiinus.Count - 1);
+            m_arrUUESTIPluss.RemoveAt(m_arrUUESTIPluss.Count - 1);
+            m_arrTAGASIMiinus.Add(Miinus);
+            m_arrTAGASIPluss.Add(Pluss);
+            TaastaTEGEVUS(Pluss);
+        }
+
+        /// <summary>
+        /// Takes a copy of the snapshot, so it stays intact for later steps, and rewrites the
+        /// persons, families, photos and settings files whole, so records the snapshot lacks are
+        /// dropped from them too.
+        /// </summary>
+        private void TaastaTEGEVUS(TEGEVUS osa)
+        {
+            TEGEVUS Koopia = new TEGEVUS(osa);
+            m_arrISIK.Clear();
+            m_arrISIK.AddRange(Koopia.m_arrISIK);
+            m_arrPEREKOND.Clear();
+            m_arrPEREKOND.AddRange(Koopia.m_arrPEREKOND);
+            m_arrFOTO.Clear();
+            m_arrFOTO.AddRange(Koopia.m_arrFOTO);
+            m_ideValitud = Koopia.m_ideValitud;
+            m_ideGraafika = Koopia.m_ideGraafika;
+            File.WriteAllLines(m_strProjektiKaust + "\\ISIKUD.txt", m_arrISIK.Select(i => i.m_IDE.m_nID + "\t" + i.TooSõne()));
+            File.WriteAllLines(m_strProjektiKaust + "\\PEREKONNAD.txt", m_arrPEREKOND.Select(p => p.m_nID + "\t" + p.TooSõne()));
+            SalvestaKoikFotod();
+            SALVESTASeaded();
+            KuvaTegevus(paneel.VAATEAKEN.PUU);
+        }
+
         public void VarskendaTooriba()
         {
             bool bTAGASI = this.m_arrTAGASIMiinus.Count > 0 ? true : false;

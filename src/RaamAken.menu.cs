@@ -39,12 +39,11 @@ namespace Sugupuu
 
             COptPere.DropDownItems.Add(new ToolStripSeparator());
 
-            // Status items use zero-based index i for the label but store i + 1 in Tag, so the
-            // first label corresponds to PERESTAATUS value 1; the status handler parses Tag back
-            // into the enum, so label order and enum values must stay aligned.
+            // Each status item is labelled with and stores in Tag the PERESTAATUS value i + 1 (1 to
+            // 10); the status handler parses Tag back into the enum.
             for (int i = 0; i < 10; i++)
             {
-                ToolStripMenuItem COption = new ToolStripMenuItem(PEREKOND.TooStaatusSõne(i));
+                ToolStripMenuItem COption = new ToolStripMenuItem(PEREKOND.TooStaatusSõne(i + 1));
                 COption.Click += PerekondStaatusÜksus_Click;
                 COption.Tag = (i + 1);
                 // Only the item whose stored value equals the family's current status is checked;
@@ -268,6 +267,262 @@ namespace Sugupuu
             COpt4g.Click += AruValikÜksus_Click;
             arrOpts.Add(COpt4g);
             return arrOpts;
+        }
+
+        // m_menüüISIK isiku objekti menüü
+        public List<ToolStripItem> TooIsikMenüü(ISIK MenüüIsik)
+        {
+            // Kept in a field like m_menüüPEREKOND: the item handlers read it when clicked.
+            m_menüüISIK = MenüüIsik;
+            string sNimi = "";
+            bool bAbikaasa = false;
+            bool bVanemad = false;
+            if (m_menüüISIK != null)
+            {
+                sNimi = m_menüüISIK.TooNimi();
+                bAbikaasa = TooAbikaasa(m_menüüISIK) != null;
+                bVanemad = m_menüüISIK.TooVanemad() != null;
+            }
+            List<ToolStripItem> arrOpts = new List<ToolStripItem>();
+            arrOpts.Add(TooIsikÜksus("Edit data: " + sNimi, RedigeeriIsik));
+            arrOpts.Add(TooIsikÜksus("Delete person", KustutaIsik));
+
+            arrOpts.Add(new ToolStripSeparator());
+
+            ToolStripMenuItem COptAbi = new ToolStripMenuItem("Spouses");
+            arrOpts.Add(COptAbi);
+            COptAbi.DropDownItems.Add(TooIsikÜksus("Add a spouse", i => LisaAbikaasa(true, i)));
+            COptAbi.DropDownItems.Add(TooIsikÜksus("Merge an existing spouse", i => LiidaAbikaasa(true, i)));
+            COptAbi.DropDownItems.Add(TooIsikÜksus("Divorce", LahutaAbikaasa, bAbikaasa));
+            COptAbi.DropDownItems.Add(TooIsikÜksus("Manage spouses", HaldaAbikaasad));
+            COptAbi.DropDownItems.Add(TooIsikÜksus("Add family", LisaPerekond));
+
+            ToolStripMenuItem COptVan = new ToolStripMenuItem("Parents");
+            arrOpts.Add(COptVan);
+            COptVan.DropDownItems.Add(TooIsikÜksus("Add father", LisaIsa));
+            COptVan.DropDownItems.Add(TooIsikÜksus("Add mother", LisaEma));
+            COptVan.DropDownItems.Add(TooIsikÜksus("Add parents", LisaVanemad));
+            COptVan.DropDownItems.Add(TooIsikÜksus("Merge existing parents", LiidaVanemad));
+            COptVan.DropDownItems.Add(TooIsikÜksus("Separate parents", LahutaVanemad, bVanemad));
+            COptVan.DropDownItems.Add(TooIsikÜksus("Manage parents", HaldaVanemaid));
+
+            ToolStripMenuItem COptLap = new ToolStripMenuItem("Children");
+            arrOpts.Add(COptLap);
+            COptLap.DropDownItems.Add(TooIsikÜksus("Add a son", i => LisaPoeg(i, true)));
+            COptLap.DropDownItems.Add(TooIsikÜksus("Add a daughter", i => LisaTütar(i, true)));
+            COptLap.DropDownItems.Add(TooIsikÜksus("Merge an existing child", i => LiidaEksisteerivLaps(i, true)));
+
+            // Siblings are joined through the person's selected parents, so they need parents.
+            ToolStripMenuItem COptSug = new ToolStripMenuItem("Brothers and sisters");
+            arrOpts.Add(COptSug);
+            COptSug.DropDownItems.Add(TooIsikÜksus("Add a brother", LisaVend, bVanemad));
+            COptSug.DropDownItems.Add(TooIsikÜksus("Add a sister", LisaÕde, bVanemad));
+            COptSug.DropDownItems.Add(TooIsikÜksus("Merge an existing brother or sister", LiidaEksisteerivSugulane, bVanemad));
+
+            ToolStripMenuItem COptFoto = new ToolStripMenuItem("Photos");
+            arrOpts.Add(COptFoto);
+            COptFoto.DropDownItems.Add(TooIsikÜksus("Add photos", LisaIskuleFotod));
+            COptFoto.DropDownItems.Add(TooIsikÜksus("Organize your photos", HaldaFotod));
+            COptFoto.DropDownItems.Add(new ToolStripSeparator());
+            COptFoto.DropDownItems.Add(TooIsikÜksus("Add a personal photo", LisaPersonaalFoto));
+            COptFoto.DropDownItems.Add(TooIsikÜksus("Edit the personal photo", RedigeeriPersonaalFoto));
+            COptFoto.DropDownItems.Add(TooIsikÜksus("Remove the personal photo", PuhastaPersonaaFoto));
+
+            // As in TooPerekondMenüü, with no person every top-level entry is disabled.
+            if (m_menüüISIK == null)
+            {
+                for (int i = 0; i < arrOpts.Count; i++)
+                {
+                    arrOpts[i].Enabled = false;
+                }
+            }
+            return arrOpts;
+        }
+
+        private ToolStripMenuItem TooIsikÜksus(string sTekst, Action<ISIK> Tegevus, bool bLubatud = true)
+        {
+            ToolStripMenuItem COpt = new ToolStripMenuItem(sTekst);
+            COpt.Click += (s, e) => Tegevus(m_menüüISIK);
+            COpt.Enabled = bLubatud;
+            return COpt;
+        }
+
+        /// <summary>
+        /// Reads back what HaldaVanemaidDlg edited on a copy of the person: the parent pairs, the
+        /// selected pair and the photos; the families it registered as temporary are stored, and
+        /// each pair's family lists the person as a child.
+        /// </summary>
+        public void HaldaVanemaid(ISIK IsikValitud)
+        {
+            ISIK IsikLaps = IsikValitud.TooKoopia();
+            dialoog.HaldaVanemaidDlg tDLG = new dialoog.HaldaVanemaidDlg(IsikLaps.m_arrVANEMAD, IsikLaps, m_arrFOTO, this);
+            tDLG.Text = "Manage " + IsikValitud.TooNimi() + " parents";
+            if (tDLG.ShowDialog() == DialogResult.OK)
+            {
+                LisaTEGEVUSMiinus();
+                KopeeriAjutisedVaartused();
+                IsikLaps.m_arrVANEMAD = tDLG.m_arrVANEMAD;
+                IsikLaps.m_nValitudVanem = tDLG.m_nValitudIndeks;
+                for (int i = 0; i < IsikLaps.m_arrVANEMAD.Count; i++)
+                {
+                    PEREKOND perekond = TooAinultPerekond(IsikLaps.m_arrVANEMAD[i].m_ideVasak, IsikLaps.m_arrVANEMAD[i].m_ideParem);
+                    if (perekond != null)
+                    {
+                        perekond.LisaLaps(IsikLaps.m_IDE.m_nID);
+                        SALVESTApere(perekond);
+                    }
+                }
+                IsikLaps = KOPEERIisik(IsikLaps);
+                SALVESTAisik(IsikLaps);
+
+                m_arrFOTO.Clear();
+                for (int j = 0; j < tDLG.m_arrKOIKFOTOD.Count; j++)
+                {
+                    m_arrFOTO.Add(tDLG.m_arrKOIKFOTOD[j].TooKoopia());
+                }
+                SalvestaKoikFotod();
+                KoostaPersonaalFotod();
+
+                VärskendaPerekond(IsikLaps);
+                KuvaTegevus(VAATEAKEN.PUU);
+                LisaTEGEVUSPluss();
+            }
+            else
+            {
+                KustutaAjutisedVaartused();
+            }
+            tDLG.Dispose();
+        }
+
+        public void SätiPereStaatus(PEREKOND Perekond, PERESTAATUS Staatus)
+        {
+            if (Perekond == null) return;
+            LisaTEGEVUSMiinus();
+            // The menu may hold a copy, so the status is set on the stored family with that ID.
+            PEREKOND cPerekond = TooPerekond(Perekond.m_nID);
+            cPerekond.m_Staatus = Staatus;
+            SALVESTApere(cPerekond);
+            KuvaTegevus(VAATEAKEN.PUU);
+            LisaTEGEVUSPluss();
+        }
+
+        /// <summary>
+        /// Fills a main-menu drop-down anew on each opening; with no project or no selected person
+        /// every item is disabled.
+        /// </summary>
+        private void TäidaMenüü(ToolStripMenuItem cMenüü, List<ToolStripItem> arrÜksused)
+        {
+            cMenüü.DropDownItems.Clear();
+            cMenüü.DropDownItems.AddRange(arrÜksused.ToArray());
+            if (m_strProjektiNimi == "" || TooIsik(m_ideValitud) == null)
+            {
+                for (int i = 0; i < arrÜksused.Count; i++)
+                {
+                    arrÜksused[i].Enabled = false;
+                }
+            }
+        }
+
+        private void IsikudMenüü_DropDownOpening(object sender, EventArgs e)
+        {
+            TäidaMenüü(IsikudMenüü, TooIsikMenüü(TooIsik(m_ideValitud)));
+        }
+
+        private void PerekondMenüü_DropDownOpening(object sender, EventArgs e)
+        {
+            // The family shown on the tree: the tree's person with that person's spouse.
+            ISIK cIsik = TooIsik(m_ideGraafika);
+            List<ToolStripItem> arrOpts = TooPerekondMenüü(cIsik == null ? null : TooAinultPerekond(cIsik, TooAbikaasa(cIsik)));
+            arrOpts.Add(new ToolStripSeparator());
+            ToolStripMenuItem COptLisa = new ToolStripMenuItem("Add a new family");
+            COptLisa.Click += LisaPerekond_Click;
+            arrOpts.Add(COptLisa);
+            TäidaMenüü(PerekondMenüü, arrOpts);
+        }
+
+        private void JoonisedMenüü_DropDownOpening(object sender, EventArgs e)
+        {
+            TäidaMenüü(JoonisedMenüü, TooJoonisedMenüü());
+        }
+
+        private void AruandedMenüü_DropDownOpening(object sender, EventArgs e)
+        {
+            TäidaMenüü(AruandedMenüü, TooAruandedMenüü());
+        }
+
+        // A clicked item's Click comes after its drop-down has closed, so closing keeps the items
+        // and m_menüüISIK / m_menüüPEREKOND for that handler; the next opening rebuilds them.
+        private void IsikudMenüü_DropDownClosed(object sender, EventArgs e)
+        {
+        }
+
+        private void PerekondMenüü_DropDownClosed(object sender, EventArgs e)
+        {
+        }
+
+        private void JoonisedMenüü_DropDownClosed(object sender, EventArgs e)
+        {
+        }
+
+        private void AruandedMenüü_DropDownClosed(object sender, EventArgs e)
+        {
+        }
+
+        private void VaadeMenüü_DropDownOpening(object sender, EventArgs e)
+        {
+            // The items follow the toolbar buttons, which VarskendaTooriba sets.
+            VarskendaTooriba();
+            VaadeTagasiÜksus.Enabled = TagasiNupp.Enabled;
+            VaadeEdasiÜksus.Enabled = EdasiNupp.Enabled;
+            VaadeEsilehtÜksus.Enabled = KoduNupp.Enabled;
+            VaadeSugupuuÜksus.Enabled = PuuNupp.Enabled;
+            VaadeFotodÜksus.Enabled = FotodNupp.Enabled;
+        }
+
+        private void VaadeSugupuuÜksus_Click(object sender, EventArgs e)
+        {
+            PuuNupp_Click(sender, e);
+        }
+
+        private void VaadeFotodÜksus_Click(object sender, EventArgs e)
+        {
+            FotodNupp_Click(sender, e);
+        }
+
+        private void TagasiNupp_Click(object sender, EventArgs e)
+        {
+            Tagasi();
+        }
+
+        private void VaadeTagasiÜksus_Click(object sender, EventArgs e)
+        {
+            Tagasi();
+        }
+
+        private void EdasiNupp_Click(object sender, EventArgs e)
+        {
+            Edasi();
+        }
+
+        private void VaadeEdasiÜksus_Click(object sender, EventArgs e)
+        {
+            Edasi();
+        }
+
+        private void KoduNupp_Click(object sender, EventArgs e)
+        {
+            // The tree is centred on the project's first person, as AvaProjekt falls back to; a
+            // project with no person shows nothing new.
+            if (m_arrISIK.Count == 0) return;
+            LisaTEGEVUSMiinus();
+            VärskendaPerekond(m_arrISIK[0]);
+            KuvaTegevus(VAATEAKEN.PUU);
+            LisaTEGEVUSPluss();
+        }
+
+        private void VaadeEsilehtÜksus_Click(object sender, EventArgs e)
+        {
+            KoduNupp_Click(sender, e);
         }
 
     }

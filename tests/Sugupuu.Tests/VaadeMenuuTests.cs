@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Sugupuu.dialoog;
+using Sugupuu.objektid;
+using Xunit;
+
+namespace Sugupuu.Tests
+{
+    public class VaadeMenuuTests
+    {
+        /// <summary>Opens and closes a main-menu drop-down, then returns the item at the path of texts.</summary>
+        static ToolStripMenuItem Üksus(RaamAken raam, string menüü, params string[] tee)
+        {
+            var m = Abi.Väli<ToolStripMenuItem>(raam, menüü);
+            m.ShowDropDown();
+            m.HideDropDown();
+            foreach (string t in tee)
+                m = m.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == t);
+            return m;
+        }
+
+        /// <summary>Clicks a menu item whose handler opens a person dialog, answered with OK.</summary>
+        static void LisaIsikuga(ToolStripMenuItem üksus)
+        {
+            var nähtud = Abi.Vasta<IsikDlg>(d => Abi.Klõpsa(d, "OKNupp"));
+            üksus.PerformClick();
+            Assert.True(nähtud());
+        }
+
+        /// <summary>Answers the next message box with Yes.</summary>
+        static Func<bool> VastaJah()
+        {
+            bool bNähtud = false;
+            var taimer = new Timer { Interval = 50 };
+            taimer.Tick += (s, e) =>
+            {
+                var vorm = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name.Contains("MessageBox"));
+                if (vorm == null) return;
+                taimer.Stop();
+                bNähtud = true;
+                vorm.DialogResult = DialogResult.Yes;
+            };
+            taimer.Start();
+            return () => bNähtud;
+        }
+
+        static RaamAken ProjektIsikuga(out string kaust)
+        {
+            var raam = Abi.Raam();
+            kaust = Abi.UusProjekt(raam);
+            var nähtud = Abi.Vasta<IsikDlg>(d => Abi.Klõpsa(d, "OKNupp"));
+            raam.LisaSeosetuIsik();
+            Assert.True(nähtud());
+            return raam;
+        }
+
+        static string[] Read(string kaust, string fail) => File.ReadAllLines(Path.Combine(kaust, fail));
+
+        [Fact]
+        public void TagasiJaEdasiTaastavadIsikudJaPerekonnad()
+        {
+            var raam = ProjektIsikuga(out string kaust);
+            LisaIsikuga(Üksus(raam, "IsikudMenüü", "Spouses", "Add a spouse"));
+            Assert.Equal(2, raam.m_arrISIK.Count);
+
+            Abi.Klõpsa(raam, "TagasiNupp");
+            Assert.Single(raam.m_arrISIK);
+            Assert.Empty(raam.m_arrPEREKOND);
+            Assert.Single(Read(kaust, "ISIKUD.txt"));
+            Assert.Empty(Read(kaust, "PEREKONNAD.txt"));
+            Assert.True(Üksus(raam, "VaadeMenüü", "Forward").Enabled);
+
+            Abi.Klõpsa(raam, "VaadeEdasiÜksus");
+            Assert.Equal(2, raam.m_arrISIK.Count);
+            Assert.Single(raam.m_arrPEREKOND);
+            Assert.Equal(2, Read(kaust, "ISIKUD.txt").Length);
+            Assert.Single(Read(kaust, "PEREKONNAD.txt"));
+            Assert.False(Üksus(raam, "VaadeMenüü", "Forward").Enabled);
+        }
+
+        [Fact]
+        public void IsikuMenüüLisabIsaJaKustutabIsiku()
+        {
+            var raam = ProjektIsikuga(out string kaust);
+            ISIK laps = raam.m_arrISIK[0];
+            Assert.False(Üksus(raam, "IsikudMenüü", "Brothers and sisters", "Add a brother").Enabled);
+            Assert.False(Üksus(raam, "IsikudMenüü", "Parents", "Separate parents").Enabled);
+
+            LisaIsikuga(Üksus(raam, "IsikudMenüü", "Parents", "Add father"));
+            ISIK isa = raam.TooIsik(raam.m_ideValitud);
+            Assert.True(laps.TooVanemad().m_ideVasak.OnSama(isa.m_IDE));
+
+            var jah = VastaJah();
+            Üksus(raam, "IsikudMenüü", "Delete person").PerformClick();
+            Assert.True(jah());
+            Assert.Null(raam.TooIsik(isa.m_IDE));
+            Assert.Single(Read(kaust, "ISIKUD.txt"));
+            Assert.Empty(laps.m_arrVANEMAD);
+        }
+
+        [Fact]
+        public void HaldaVanemaidLoebDialoogiTulemuse()
+        {
+            var raam = ProjektIsikuga(out string kaust);
+            ISIK laps = raam.m_arrISIK[0];
+            LisaIsikuga(Üksus(raam, "IsikudMenüü", "Parents", "Add father"));
+            raam.VärskendaIsik(laps);
+
+            var nähtud = Abi.Vasta<HaldaVanemaidDlg>(d =>
+            {
+                var jah = VastaJah();
+                Abi.Klõpsa(d, "EemaldaVanematestNupp");
+                Assert.True(jah());
+                Abi.Klõpsa(d, "ValmisNupp");
+            });
+            Üksus(raam, "IsikudMenüü", "Parents", "Manage parents").PerformClick();
+            Assert.True(nähtud());
+            laps = raam.TooIsik(laps.m_IDE);
+            Assert.Empty(laps.m_arrVANEMAD);
+            Assert.Equal(-1, laps.m_nValitudVanem);
+            string rida = Read(kaust, "ISIKUD.txt").First(r => r.StartsWith(laps.m_IDE.m_nID + "\t"));
+            Assert.Empty(new ISIK(rida.Split('\t')[1]).m_arrVANEMAD);
+        }
+
+        [Fact]
+        public void StaatuseÜksusSeabNimetatudStaatuse()
+        {
+            var raam = ProjektIsikuga(out string kaust);
+            LisaIsikuga(Üksus(raam, "IsikudMenüü", "Spouses", "Add a spouse"));
+
+            Üksus(raam, "PerekondMenüü", "Family", "Divorced").PerformClick();
+            Assert.Equal(PERESTAATUS.LAHUTATUD, raam.m_arrPEREKOND[0].m_Staatus);
+            string rida = Read(kaust, "PEREKONNAD.txt")[0];
+            Assert.Equal(PERESTAATUS.LAHUTATUD, new PEREKOND(rida.Split('\t')[1]).m_Staatus);
+        }
+
+        [Fact]
+        public void LiidaVanemadLisabLapseSalvestatudPerekonda()
+        {
+            var raam = ProjektIsikuga(out string kaust);
+            LisaIsikuga(Üksus(raam, "IsikudMenüü", "Spouses", "Add a spouse"));
+            var nähtud = Abi.Vasta<IsikDlg>(d => Abi.Klõpsa(d, "OKNupp"));
+            raam.LisaSeosetuIsik();
+            Assert.True(nähtud());
+            ISIK laps = raam.TooIsik(raam.m_ideValitud);
+
+            nähtud = Abi.Vasta<PerekonnadDlg>(d => Abi.Klõpsa(d, "OKNupp"));
+            Üksus(raam, "IsikudMenüü", "Parents", "Merge existing parents").PerformClick();
+            Assert.True(nähtud());
+            Assert.Contains(laps.m_IDE.m_nID, raam.m_arrPEREKOND[0].m_arrLapsed);
+        }
+    }
+}
