@@ -54,9 +54,9 @@ namespace Sugupuu.sisuaken.puu
       // ------------------------------------------------
       void PerekondKaart_MouseDoubleClick(object sender, MouseEventArgs e)
       {
-         // Double-click edits the family; when the card is empty, m_PEREKOND is null here and is
-         // passed on as such.
-         m_cRaam.RedigeeriPerekond(m_PEREKOND, false);
+         // Double-click edits the family; on the empty card it adds one, as the Add family link does.
+         if (m_PEREKOND == null) LisaPerekond_Click(sender, e);
+         else m_cRaam.RedigeeriPerekond(m_PEREKOND, false);
       }
 
       // ------------------------------------------------
