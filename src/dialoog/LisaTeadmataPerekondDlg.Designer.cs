@@ -142,7 +142,7 @@ namespace Sugupuu.dialoog
       this.MeesTabel.Controls.Add(this.MSurmKohtBoks, 1, 7);
       this.MeesTabel.Controls.Add(this.label8, 0, 8);
       this.MeesTabel.Controls.Add(this.MEPostBoks, 1, 8);
-      this.MeesTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.MeesTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.MeesTabel.Name = "MeesTabel";
       this.MeesTabel.RowCount = 9;
       // 
@@ -289,7 +289,7 @@ namespace Sugupuu.dialoog
       this.NaineTabel.Controls.Add(this.NSurmKohtBoks, 1, 8);
       this.NaineTabel.Controls.Add(this.label17, 0, 9);
       this.NaineTabel.Controls.Add(this.NEPostBoks, 1, 9);
-      this.NaineTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.NaineTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.NaineTabel.Name = "NaineTabel";
       this.NaineTabel.RowCount = 10;
       // 
@@ -435,7 +435,7 @@ namespace Sugupuu.dialoog
       this.AbieluTabel.Controls.Add(this.AbiellumiseKohtBoks, 1, 1);
       this.AbieluTabel.Controls.Add(this.label20, 0, 2);
       this.AbieluTabel.Controls.Add(this.AbiellumiseStaatusLiit, 1, 2);
-      this.AbieluTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.AbieluTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.AbieluTabel.Name = "AbieluTabel";
       this.AbieluTabel.RowCount = 3;
       // 

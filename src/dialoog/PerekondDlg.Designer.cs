@@ -189,7 +189,7 @@ namespace Sugupuu.dialoog
       this.PartneridTabel.Controls.Add(this.MuudaNaineNupp, 2, 1);
       this.PartneridTabel.Controls.Add(this.LisaNaineNupp, 3, 1);
       this.PartneridTabel.Controls.Add(this.LiidaNaineNupp, 4, 1);
-      this.PartneridTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.PartneridTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.PartneridTabel.Name = "PartneridTabel";
       this.PartneridTabel.RowCount = 2;
       this.PartneridTabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
@@ -292,7 +292,7 @@ namespace Sugupuu.dialoog
       this.AbieluTabel.Controls.Add(this.KohtBoks, 1, 1);
       this.AbieluTabel.Controls.Add(this.label5, 0, 2);
       this.AbieluTabel.Controls.Add(this.StaatusLiit, 1, 2);
-      this.AbieluTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.AbieluTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.AbieluTabel.Name = "AbieluTabel";
       this.AbieluTabel.RowCount = 3;
       this.AbieluTabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
@@ -455,6 +455,7 @@ namespace Sugupuu.dialoog
       this.SuundLill.Controls.Add(this.AllaNupp);
       this.SuundLill.Controls.Add(this.ÜlesNupp);
       this.SuundLill.Name = "SuundLill";
+      this.SuundLill.WrapContents = false;
       // 
       // AllaNupp
       // 
@@ -610,9 +611,10 @@ namespace Sugupuu.dialoog
       // MärkmedBoks
       // 
       this.MärkmedBoks.AcceptsReturn = true;
-      this.MärkmedBoks.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.MärkmedBoks.Dock = System.Windows.Forms.DockStyle.Top;
       this.MärkmedBoks.Multiline = true;
       this.MärkmedBoks.Name = "MärkmedBoks";
+      this.MärkmedBoks.Size = new System.Drawing.Size(652, 320);
       this.MärkmedBoks.TextChanged += new System.EventHandler(this.MärkmedBoks_TextChanged);
       // 
       // MärkmedNupudLill
