@@ -237,8 +237,9 @@ namespace Sugupuu.dialoog
                     this.m_cMuudaRuut.Visible = false;
                 }
 
-                // The portrait option is offered only for a single added file.
-                if (this.m_arrLisatudFotod.Length == 1)
+                // The portrait option is offered only for a single added photo (other kinds leave
+                // its caption empty and cannot be cut into a portrait).
+                if (this.m_arrLisatudFotod.Length == 1 && this.m_FOTOTÜÜP == FOTOTÜÜP.FOTO)
                 {
                     this.m_cIsikufotoRuut.Checked = true;
                 }
