@@ -419,9 +419,7 @@ namespace Sugupuu.gedcom
                     {
                         //Lisab täiendava info inimesele
                         String strTemp = TooVaartus(strRida, "OCCU");
-                        // Stored as "Amet" but export looks up "Occupation", so an imported
-                        // occupation is not written back.
-                        ged.LisaMuudaFakt("Amet", null, null, null, strTemp, null);
+                        ged.LisaMuudaFakt("Occupation", null, null, null, strTemp, null);
                     }
                 }
                 //Kui rida on POST 
@@ -438,8 +436,7 @@ namespace Sugupuu.gedcom
                     if (ged != null)
                     {
                         String strTemp = TooVaartus(strRida, "TITL");
-                        // Stored as "Tiitel" while export asks for "Title".
-                        ged.LisaMuudaFakt("Tiitel", null, null, null, strTemp, null);
+                        ged.LisaMuudaFakt("Title", null, null, null, strTemp, null);
                     }
                 }
 
@@ -613,7 +610,7 @@ namespace Sugupuu.gedcom
                         {
                             // DATE and PLAC go to birth, then death, then marriage, depending on
                             // which block is open.
-                            ged.LisaMuudaFakt("Birth", TooVaartus(strRida, "DATE"), null, null, null, null);
+                            ged.LisaMuudaFakt("Born", TooVaartus(strRida, "DATE"), null, null, null, null);
                         }
                     }
                     else if (bKasVajaŔG)
@@ -635,7 +632,7 @@ namespace Sugupuu.gedcom
                     {
                         if (ged != null)
                         {
-                            ged.LisaMuudaFakt("Birth", null, TooVaartus(strRida, "PLAC"), null, null, null);
+                            ged.LisaMuudaFakt("Born", null, TooVaartus(strRida, "PLAC"), null, null, null);
                         }
                     }
                     else if (bKasVajaŔG)
@@ -845,8 +842,7 @@ namespace Sugupuu.gedcom
                     strFail += ("1 NAME " + isik.m_arrNIMED[0].m_strEesnimi);
                     if (isik.m_arrNIMED[0].m_strNeiupõlvenimi != "")
                     {
-                        // A non-breaking space separates the first name from the slashed surname.
-                        strFail += ("\u00A0/" + isik.m_arrNIMED[0].m_strNeiupõlvenimi + "/");
+                        strFail += (" /" + isik.m_arrNIMED[0].m_strNeiupõlvenimi + "/");
                     }
                     strFail += "\r\n";
                 }
@@ -855,7 +851,7 @@ namespace Sugupuu.gedcom
                     strFail += ("1 NAME " + isik.m_arrNIMED[0].m_strEesnimi);
                     if (isik.m_arrNIMED[0].m_strPerekonnanimi != "")
                     {
-                        strFail += ("\u00A0/" + isik.m_arrNIMED[0].m_strPerekonnanimi + "/");
+                        strFail += (" /" + isik.m_arrNIMED[0].m_strPerekonnanimi + "/");
                     }
                     strFail += "\r\n";
                 }
@@ -871,7 +867,7 @@ namespace Sugupuu.gedcom
                     strFail += ("1 SEX M");
                     strFail += "\r\n";
                 }
-                FAKT fakt = isik.TooFakt("Birth");
+                FAKT fakt = isik.TooFakt("Born");
                 if (fakt != null)
                 {
                     if (fakt.m_strKuupäev != "" || fakt.m_strKoht != "")
@@ -1014,11 +1010,10 @@ namespace Sugupuu.gedcom
                 strFail += "\r\n";
                 strFail += ("1 MARR");
                 strFail += "\r\n";
-                FAKT fakt = perekond.TooFakt("Abielu");
+                FAKT fakt = perekond.TooFakt("Marriage");
                 if (fakt != null)
                 {
-                    // Date and place are always written when the fact exists, even if empty;
-                    // import stores marriage as "Marriage" but this looks up "Abielu".
+                    // Date and place are always written when the fact exists, even if empty.
                     strFail += ("2 DATE " + fakt.m_strKuupäev);
                     strFail += "\r\n";
                     strFail += ("2 PLAC " + fakt.m_strKoht);

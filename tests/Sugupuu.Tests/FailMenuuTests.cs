@@ -1,0 +1,258 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Sugupuu.dialoog;
+using Sugupuu.objektid;
+using Sugupuu.paneel;
+using Xunit;
+
+namespace Sugupuu.Tests
+{
+    public class FailMenuuTests
+    {
+        /// <summary>Juhan Tamm, his wife Mari Kask and their son Jaan, each added through the person dialog.</summary>
+        static RaamAken Projekt()
+        {
+            var raam = Abi.Raam();
+            Abi.UusProjekt(raam, "Fail" + Guid.NewGuid().ToString("N"));
+            Isik(() => raam.LisaSeosetuIsik(), "Juhan", "Tamm", "01.02.1950", "Smith");
+            ISIK juhan = raam.m_arrISIK[0];
+            Isik(() => raam.LisaAbikaasa(true, juhan), "Mari", "Kask", "03.04.1952", "");
+            Isik(() => raam.LisaPoeg(juhan, true), "Jaan", "Tamm", "05.06.1975", "");
+            return raam;
+        }
+
+        /// <summary>Answers the person dialog as typing would: every edit goes straight into its m_ISIK.</summary>
+        static void Isik(Action lisa, string eesnimi, string perenimi, string sünd, string amet)
+        {
+            var nähtud = Abi.Vasta<IsikDlg>(d =>
+            {
+                NIMED n = d.m_ISIK.m_arrNIMED[0];
+                n.m_strEesnimi = eesnimi;
+                if (d.m_ISIK.m_SUGU == SUGU.NAINE) n.m_strNeiupõlvenimi = perenimi; else n.m_strPerekonnanimi = perenimi;
+                d.m_ISIK.LisaMuudaFakt(new FTÄHENDUSED().SÜND, sünd, "Tartu", null, null, null);
+                if (amet != "")
+                {
+                    d.m_ISIK.LisaMuudaFakt(new FTÄHENDUSED().AMET, null, null, null, amet, null);
+                    d.m_ISIK.LisaMuudaFakt(new FTÄHENDUSED().TIITEL, null, null, null, "Master " + amet, null);
+                }
+                Abi.Klõpsa(d, "OKNupp");
+            });
+            lisa();
+            Assert.True(nähtud());
+        }
+
+        /// <summary>Answers the next file dialog (on Mono a form whose owner is the FileDialog) with the given path.</summary>
+        static Func<bool> VastaFail(string fail)
+        {
+            bool bNähtud = false;
+            var taimer = new Timer { Interval = 50 };
+            taimer.Tick += (s, e) =>
+            {
+                var dlg = Application.OpenForms.OfType<Form>().Where(f => f.Visible && f.Modal)
+                    .Select(f => f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
+                if (dlg == null) return;
+                taimer.Dispose();
+                bNähtud = true;
+                Abi.Väli<ComboBox>(dlg, "fileNameComboBox").Text = fail;
+                Abi.Väli<Button>(dlg, "openSaveButton").PerformClick();
+            };
+            taimer.Start();
+            return () => bNähtud;
+        }
+
+        /// <summary>
+        /// Runs the action while cancelling the topmost modal form, and returns the kinds met. Mono
+        /// with no printer installed answers a print preview with a "No printers are installed." box.
+        /// </summary>
+        static List<string> Loobu(Action tegevus)
+        {
+            var arrNähtud = new List<string>();
+            var taimer = new Timer { Interval = 50 };
+            taimer.Tick += (s, e) =>
+            {
+                var vorm = Application.OpenForms.OfType<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (vorm == null) return;
+                arrNähtud.Add(vorm.GetType().Name);
+                vorm.DialogResult = DialogResult.Cancel;
+            };
+            taimer.Start();
+            tegevus();
+            taimer.Dispose();
+            return arrNähtud;
+        }
+
+        static void Menüü(RaamAken raam) => Abi.Kutsu(raam, "FailMenüü_DropDownOpening", null, EventArgs.Empty);
+        static bool Lubatud(RaamAken raam, string nimi) => Abi.Väli<ToolStripMenuItem>(raam, nimi).Enabled;
+
+        static string Kirjeldus(RaamAken raam)
+        {
+            var arrIsikud = raam.m_arrISIK.Select(i => i.TooNimi() + " " + i.m_SUGU + " " + i.TooFakt(new FTÄHENDUSED().SÜND)?.m_strKuupäev
+                + " " + i.TooFakt(new FTÄHENDUSED().SÜND)?.m_strKoht + " " + i.TooFakt(new FTÄHENDUSED().AMET)?.m_strKirjeldus + " " + i.TooFakt(new FTÄHENDUSED().TIITEL)?.m_strKirjeldus);
+            var arrPered = raam.m_arrPEREKOND.Select(p => p.TooNimi(raam) + " " + p.TooFakt(new FTÄHENDUSED().ABIELU)?.m_strKuupäev + ": "
+                + string.Join(",", p.m_arrLapsed.Select(l => raam.TooIsik(new IDE { m_nID = l }).TooNimi())));
+            return string.Join("\n", arrIsikud.OrderBy(s => s)) + "\n" + string.Join("\n", arrPered.OrderBy(s => s));
+        }
+
+        [Fact]
+        public void FailiMenuuLubabProjektiJaVaateJargi()
+        {
+            var raam = Abi.Raam();
+            Menüü(raam);
+            Assert.True(Lubatud(raam, "FailUusProjektÜksus") && Lubatud(raam, "FailAvaProjektÜksus") && Lubatud(raam, "FailImpordiGEDCOMÜksus") && Lubatud(raam, "FailVäljuÜksus"));
+            Assert.False(Lubatud(raam, "FailSulgeProjekt") || Lubatud(raam, "FailEkspordiGEDCOMÜksus") || Lubatud(raam, "FailPrindiÜksus") || Lubatud(raam, "FailPrindiSeadistusedÜksus"));
+
+            Abi.UusProjekt(raam);
+            Menüü(raam);
+            Assert.True(Lubatud(raam, "FailSulgeProjekt") && Lubatud(raam, "FailEkspordiGEDCOMÜksus"));
+            Assert.False(Lubatud(raam, "FailPrindiÜksus") || Lubatud(raam, "FailPrindiEelvaadeÜksus"));
+
+            Abi.Kutsu(raam, "AruPereÜksus_Click", null, EventArgs.Empty);
+            Menüü(raam);
+            Assert.True(Lubatud(raam, "FailPrindiÜksus") && Lubatud(raam, "FailPrindiEelvaadeÜksus") && Lubatud(raam, "FailPrindiSeadistusedÜksus"));
+        }
+
+        [Fact]
+        public void SulgeProjektEiJataProjekti()
+        {
+            var raam = Projekt();
+            Abi.Klõpsa(raam, "FailSulgeProjekt");
+            Assert.Equal("", raam.m_strProjektiNimi);
+            Assert.Empty(raam.m_arrISIK);
+            Assert.Equal(VAATEAKEN.PUUDUB, raam.m_cTegevusedPaneel.m_cSugupuuPaneel.m_VAATEAKEN);
+            Assert.Equal("Persons: 0", Abi.Väli<ToolStripStatusLabel>(raam, "OlekSiltInimesed").Text);
+            Assert.Equal("Family Tree Builder", raam.Text);
+        }
+
+        [Fact]
+        public void TooribaUusJaFailiAvaAvavadProjekti()
+        {
+            var raam = Abi.Raam();
+            string kaust = Abi.Kaust(), nimi = "Ava" + Guid.NewGuid().ToString("N");
+            var uus = Abi.Vasta<UusProjektDlg>(d =>
+            {
+                Abi.Väli<TextBox>(d, "ProjektiNimiBoks").Text = nimi;
+                Abi.Väli<TextBox>(d, "ProjektiKaustBoks").Text = kaust;
+                Abi.Klõpsa(d, "OKNupp");
+            });
+            Abi.Klõpsa(raam, "UusProjektNupp");
+            Assert.True(uus());
+            Assert.True(File.Exists(Path.Combine(kaust, "info.txt")));
+
+            raam = Abi.Raam();
+            var ava = Abi.Vasta<AvaProjektDlg>(d =>
+            {
+                Abi.Väli<TextBox>(d, "ProjektiKaustBoks").Text = Path.GetDirectoryName(kaust);
+                Abi.Väli<ListBox>(d, "ProjektidLoand").SelectedItem = nimi;
+                Abi.Klõpsa(d, "OKNupp");
+            });
+            Abi.Klõpsa(raam, "FailAvaProjektÜksus");
+            Assert.True(ava());
+            Assert.Equal(kaust, raam.m_strProjektiKaust);
+            Assert.Equal("Family Tree Builder - " + nimi, raam.Text);
+        }
+
+        [Fact]
+        public void GedcomEksportJaImportAnnavadSamadIsikudJaPered()
+        {
+            var raam = Projekt();
+            PEREKOND pere = raam.m_arrPEREKOND.First(p => p.m_ideNaine.m_nID != 0);
+            pere.LisaMuudaFakt(new FTÄHENDUSED().ABIELU, "10.06.1974", "Tartu", null, null, null);
+            raam.SALVESTApere(pere);
+            string strEnne = Kirjeldus(raam);
+
+            string ged = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ged");
+            var salvesta = VastaFail(ged);
+            Abi.Klõpsa(raam, "FailEkspordiGEDCOMÜksus");
+            Assert.True(salvesta());
+            Assert.Contains("1 NAME Juhan /Tamm/", File.ReadAllText(ged));
+
+            string kaust2 = Abi.Kaust();
+            var fail = VastaFail(ged);
+            var import = Abi.Vasta<ImportGEDCOMDlg>(d =>
+            {
+                Abi.Väli<TextBox>(d, "ProjektiNimiBoks").Text = "Imporditud";
+                Abi.Väli<TextBox>(d, "ProjektiKaustBoks").Text = kaust2;
+                Abi.Klõpsa(d, "OKNupp");
+            });
+            Abi.Klõpsa(raam, "FailImpordiGEDCOMÜksus");
+            Assert.True(import() && fail());
+
+            Assert.Equal(kaust2, raam.m_strProjektiKaust);
+            Assert.Equal("Family Tree Builder - Imporditud", raam.Text);
+            Assert.Equal(strEnne, Kirjeldus(raam));
+            Assert.Equal(3, File.ReadAllLines(Path.Combine(kaust2, "ISIKUD.txt")).Length);
+            Assert.Equal(2, File.ReadAllLines(Path.Combine(kaust2, "PEREKONNAD.txt")).Length);
+        }
+
+        [Fact]
+        public void JooniseTrukkNuppKoostabLehed()
+        {
+            var raam = Projekt();
+            Abi.Kutsu(raam, "JarVertÜksus_Click", null, EventArgs.Empty);
+            var aken = Abi.Väli<suguaken.JoonisedAken>(raam.m_cTegevusedPaneel.m_cSugupuuPaneel, "m_cJoonisedAken");
+            var print = Abi.Vasta<Form>(f => f.DialogResult = DialogResult.Cancel);
+            Abi.Klõpsa(aken, "m_cPrindiNupp");
+            Assert.True(print());
+            var arrLehed = Abi.Väli<List<Bitmap>>(raam, "m_arrPrintLehed");
+            Assert.NotEmpty(arrLehed);
+            Assert.Equal(raam.m_PrindiDokument.PrinterSettings.DefaultPageSettings.Bounds.Width, arrLehed[0].Width);
+        }
+
+        [Fact]
+        public void AruandeEelvaadeKoostabJaJoonistabLehed()
+        {
+            var raam = Projekt();
+            Abi.Kutsu(raam, "AruPereÜksus_Click", null, EventArgs.Empty);
+            var arrNähtud = Loobu(() => Abi.Klõpsa(raam, "FailPrindiEelvaadeÜksus"));
+            Assert.Contains("PrintPreviewDialog", arrNähtud);
+            var arrLehed = Abi.Väli<List<Bitmap>>(raam, "m_arrPrintLehed");
+            Assert.NotEmpty(arrLehed);
+
+            // The document's own page events, as a print job raises them, drawn into bitmaps: Mono
+            // with no printer installed cannot run PrintDocument.Print.
+            var arrJoonistatud = Trüki(raam.m_PrindiDokument);
+            Assert.Equal(arrLehed.Count, arrJoonistatud.Count);
+            Assert.True(Tumedaid(arrLehed[0]) > 0);
+            Assert.Equal(Tumedaid(arrLehed[0]), Tumedaid(arrJoonistatud[0]));
+
+            // With no page the job is cancelled before any page is drawn.
+            arrLehed.Clear();
+            Assert.Null(Trüki(raam.m_PrindiDokument));
+        }
+
+        static List<Bitmap> Trüki(PrintDocument dok)
+        {
+            var algus = new PrintEventArgs();
+            Abi.Kutsu(dok, "OnBeginPrint", algus);
+            if (algus.Cancel) return null;
+            var arrLehed = new List<Bitmap>();
+            PrintPageEventArgs leht;
+            do
+            {
+                var bm = new Bitmap(1000, 1200);
+                arrLehed.Add(bm);
+                var rc = new Rectangle(0, 0, bm.Width, bm.Height);
+                var g = Graphics.FromImage(bm);
+                g.Clear(Color.White);
+                leht = new PrintPageEventArgs(g, rc, rc, dok.DefaultPageSettings);
+                Abi.Kutsu(dok, "OnPrintPage", leht);
+            } while (leht.HasMorePages && arrLehed.Count < 100);
+            return arrLehed;
+        }
+
+        static int Tumedaid(Bitmap bm)
+        {
+            int n = 0;
+            for (int x = 0; x < bm.Width; x += 2)
+                for (int y = 0; y < bm.Height; y += 2)
+                    if (bm.GetPixel(x, y).GetBrightness() < 0.5f) n++;
+            return n;
+        }
+    }
+}
