@@ -101,5 +101,15 @@ namespace Sugupuu.Tests
             Assert.True(nähtud());
             return kaust;
         }
+
+        /// <summary>A new project with one person added through the person dialog, answered with OK.</summary>
+        public static string ProjektIsikuga(RaamAken raam)
+        {
+            string kaust = UusProjekt(raam);
+            var nähtud = Vasta<dialoog.IsikDlg>(d => Klõpsa(d, "OKNupp"));
+            raam.LisaSeosetuIsik();
+            Assert.True(nähtud());
+            return kaust;
+        }
     }
 }

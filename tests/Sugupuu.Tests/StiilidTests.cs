@@ -13,10 +13,7 @@ namespace Sugupuu.Tests
         /// <summary>A new project with one person whose descendants diagram is shown.</summary>
         static string JoonisEkraanil(RaamAken raam)
         {
-            string kaust = Abi.UusProjekt(raam);
-            var nähtud = Abi.Vasta<IsikDlg>(d => Abi.Klõpsa(d, "OKNupp"));
-            raam.LisaSeosetuIsik();
-            Assert.True(nähtud());
+            string kaust = Abi.ProjektIsikuga(raam);
             Abi.Kutsu(raam, "JarVertÜksus_Click", null, EventArgs.Empty);
             return kaust;
         }

@@ -46,22 +46,13 @@ namespace Sugupuu.Tests
             return () => bNähtud;
         }
 
-        static RaamAken ProjektIsikuga(out string kaust)
-        {
-            var raam = Abi.Raam();
-            kaust = Abi.UusProjekt(raam);
-            var nähtud = Abi.Vasta<IsikDlg>(d => Abi.Klõpsa(d, "OKNupp"));
-            raam.LisaSeosetuIsik();
-            Assert.True(nähtud());
-            return raam;
-        }
-
         static string[] Read(string kaust, string fail) => File.ReadAllLines(Path.Combine(kaust, fail));
 
         [Fact]
         public void TagasiJaEdasiTaastavadIsikudJaPerekonnad()
         {
-            var raam = ProjektIsikuga(out string kaust);
+            var raam = Abi.Raam();
+            string kaust = Abi.ProjektIsikuga(raam);
             LisaIsikuga(Üksus(raam, "IsikudMenüü", "Spouses", "Add a spouse"));
             Assert.Equal(2, raam.m_arrISIK.Count);
 
@@ -83,7 +74,8 @@ namespace Sugupuu.Tests
         [Fact]
         public void IsikuMenüüLisabIsaJaKustutabIsiku()
         {
-            var raam = ProjektIsikuga(out string kaust);
+            var raam = Abi.Raam();
+            string kaust = Abi.ProjektIsikuga(raam);
             ISIK laps = raam.m_arrISIK[0];
             Assert.False(Üksus(raam, "IsikudMenüü", "Brothers and sisters", "Add a brother").Enabled);
             Assert.False(Üksus(raam, "IsikudMenüü", "Parents", "Separate parents").Enabled);
@@ -103,7 +95,8 @@ namespace Sugupuu.Tests
         [Fact]
         public void HaldaVanemaidLoebDialoogiTulemuse()
         {
-            var raam = ProjektIsikuga(out string kaust);
+            var raam = Abi.Raam();
+            string kaust = Abi.ProjektIsikuga(raam);
             ISIK laps = raam.m_arrISIK[0];
             LisaIsikuga(Üksus(raam, "IsikudMenüü", "Parents", "Add father"));
             raam.VärskendaIsik(laps);
@@ -127,7 +120,8 @@ namespace Sugupuu.Tests
         [Fact]
         public void StaatuseÜksusSeabNimetatudStaatuse()
         {
-            var raam = ProjektIsikuga(out string kaust);
+            var raam = Abi.Raam();
+            string kaust = Abi.ProjektIsikuga(raam);
             LisaIsikuga(Üksus(raam, "IsikudMenüü", "Spouses", "Add a spouse"));
 
             Üksus(raam, "PerekondMenüü", "Family", "Divorced").PerformClick();
@@ -139,7 +133,8 @@ namespace Sugupuu.Tests
         [Fact]
         public void LiidaVanemadLisabLapseSalvestatudPerekonda()
         {
-            var raam = ProjektIsikuga(out string kaust);
+            var raam = Abi.Raam();
+            string kaust = Abi.ProjektIsikuga(raam);
             LisaIsikuga(Üksus(raam, "IsikudMenüü", "Spouses", "Add a spouse"));
             var nähtud = Abi.Vasta<IsikDlg>(d => Abi.Klõpsa(d, "OKNupp"));
             raam.LisaSeosetuIsik();
