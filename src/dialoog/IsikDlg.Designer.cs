@@ -821,7 +821,7 @@ namespace Sugupuu.dialoog
       this.AmetKüljendusTabel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
       this.AmetKüljendusTabel.Controls.Add(this.label11, 0, 0);
       this.AmetKüljendusTabel.Controls.Add(this.AmetBoks, 1, 0);
-      this.AmetKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.AmetKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.AmetKüljendusTabel.Location = new System.Drawing.Point(3, 21);
       this.AmetKüljendusTabel.Name = "AmetKüljendusTabel";
       this.AmetKüljendusTabel.RowCount = 1;
@@ -878,7 +878,7 @@ namespace Sugupuu.dialoog
       this.IdentKüljendusTabel.Controls.Add(this.KodakondusLiitBoks, 1, 1);
       this.IdentKüljendusTabel.Controls.Add(this.label17, 0, 2);
       this.IdentKüljendusTabel.Controls.Add(this.UsutunnistusLiitBoks, 1, 0);
-      this.IdentKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.IdentKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.IdentKüljendusTabel.Location = new System.Drawing.Point(3, 21);
       this.IdentKüljendusTabel.Name = "IdentKüljendusTabel";
       this.IdentKüljendusTabel.RowCount = 3;
@@ -983,7 +983,7 @@ namespace Sugupuu.dialoog
       this.HaridusKüljendusTabel.Controls.Add(this.HaridusKuupäevBoks, 1, 1);
       this.HaridusKüljendusTabel.Controls.Add(this.label14, 0, 2);
       this.HaridusKüljendusTabel.Controls.Add(this.HaridusBoks, 1, 0);
-      this.HaridusKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.HaridusKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.HaridusKüljendusTabel.Location = new System.Drawing.Point(3, 21);
       this.HaridusKüljendusTabel.Name = "HaridusKüljendusTabel";
       this.HaridusKüljendusTabel.RowCount = 3;

@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+using Sugupuu.dialoog;
+using Sugupuu.objektid;
+using Xunit;
+
+namespace Sugupuu.Tests
+{
+    public class IsikDlgTests
+    {
+        /// <summary>
+        /// The Info tab opens and its layout settles: the occupation group keeps its height over a
+        /// layout pass (Mono grows an AutoSize group box by a font line per pass around a Dock=Fill child).
+        /// </summary>
+        [Fact]
+        public void InfoSakkiPaigutusEiKasva()
+        {
+            var raam = Abi.Raam();
+            Abi.UusProjekt(raam);
+            var isik = new ISIK { m_IDE = { m_nID = raam.TooVabaIsikID() }, m_SUGU = SUGU.MEES, m_POOL = POOL.VASAKUL };
+            isik = raam.KOPEERIisik(isik);
+            raam.SALVESTAisik(isik);
+            int nEnne = 0, nPärast = -1;
+            var nähtud = Abi.Vasta<IsikDlg>(d =>
+            {
+                var grupp = Abi.Väli<Control>(d, "AmetGrupp");
+                nEnne = grupp.Height;
+                Abi.Väli<Control>(d, "ÜldineInfoKüljendus").PerformLayout();
+                // Opening the tab while the group still grows would never return.
+                if (grupp.Height == nEnne)
+                {
+                    var sakk = Abi.Väli<TabPage>(d, "InfoSakk");
+                    ((TabControl)sakk.Parent).SelectedTab = sakk;
+                    Application.DoEvents();
+                }
+                nPärast = grupp.Height;
+                Abi.Klõpsa(d, "LoobuNupp");
+            });
+            raam.RedigeeriIsik(isik);
+            Assert.True(nähtud());
+            Assert.Equal(nEnne, nPärast);
+        }
+    }
+}
