@@ -387,7 +387,7 @@ namespace Sugupuu.dialoog
       this.SurnudKüljendusTabel.Controls.Add(this.SurmKohtBoks, 1, 1);
       this.SurnudKüljendusTabel.Controls.Add(this.label9, 0, 2);
       this.SurnudKüljendusTabel.Controls.Add(this.SurmKuupäevBoks, 1, 0);
-      this.SurnudKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.SurnudKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.SurnudKüljendusTabel.Location = new System.Drawing.Point(3, 21);
       this.SurnudKüljendusTabel.Name = "SurnudKüljendusTabel";
       this.SurnudKüljendusTabel.RowCount = 4;
@@ -524,7 +524,7 @@ namespace Sugupuu.dialoog
       this.IsikudKüljendusTabel.Controls.Add(this.SuguLillPaneel, 1, 0);
       this.IsikudKüljendusTabel.Controls.Add(this.EesnimiBoks, 1, 1);
       this.IsikudKüljendusTabel.Controls.Add(this.label4, 0, 5);
-      this.IsikudKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.IsikudKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.IsikudKüljendusTabel.Location = new System.Drawing.Point(3, 21);
       this.IsikudKüljendusTabel.Name = "IsikudKüljendusTabel";
       this.IsikudKüljendusTabel.RowCount = 6;
@@ -718,7 +718,7 @@ namespace Sugupuu.dialoog
       this.SündinudKüljendusTabel.Controls.Add(this.SündKohtBoks, 1, 1);
       this.SündinudKüljendusTabel.Controls.Add(this.label6, 0, 1);
       this.SündinudKüljendusTabel.Controls.Add(this.SündKuupäevBoks, 1, 0);
-      this.SündinudKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.SündinudKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.SündinudKüljendusTabel.Location = new System.Drawing.Point(3, 21);
       this.SündinudKüljendusTabel.Name = "SündinudKüljendusTabel";
       this.SündinudKüljendusTabel.RowCount = 2;
