@@ -50,6 +50,9 @@ namespace Sugupuu.Tests
         /// <summary>Answers the next file dialog (on Mono a form whose owner is the FileDialog) with the given path.</summary>
         static Func<bool> VastaFail(string fail)
         {
+            // Mono's file dialog first opens the desktop folder (on a fresh machine) and stops on a
+            // message box when that folder is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             bool bNähtud = false;
             var taimer = new Timer { Interval = 50 };
             taimer.Tick += (s, e) =>
