@@ -627,7 +627,7 @@ namespace Sugupuu.dialoog
       this.ValitudNaineTabelKüljendus.Controls.Add(this.KuupäevBoks, 1, 2);
       this.ValitudNaineTabelKüljendus.Controls.Add(this.KohtBoks, 1, 3);
       this.ValitudNaineTabelKüljendus.Controls.Add(this.StaatusLiitBoks, 1, 4);
-      this.ValitudNaineTabelKüljendus.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.ValitudNaineTabelKüljendus.Dock = System.Windows.Forms.DockStyle.Top;
       this.ValitudNaineTabelKüljendus.Location = new System.Drawing.Point(3, 21);
       this.ValitudNaineTabelKüljendus.Name = "ValitudNaineTabelKüljendus";
       this.ValitudNaineTabelKüljendus.RowCount = 5;

@@ -23,6 +23,8 @@ namespace Sugupuu.dialoog
         public HaldaVanemaidDlg(List<VANEMAD> arrVANEMAD, ISIK IsikVanemad, List<FOTO> arrFOTOD, RaamAken raam)
         {
             InitializeComponent();
+            // A click focuses the box itself, as in InimesedPaneel, so its Focused handler sees mouse picks.
+            SugulussidemedLiitBoks.MouseDown += (s, e) => SugulussidemedLiitBoks.Focus();
             m_cRaam = raam;
             m_arrVANEMAD = new List<VANEMAD>();
             m_arrKOIKFOTOD = new List<FOTO>();

@@ -1602,7 +1602,7 @@ namespace Sugupuu.dialoog
       this.FaktKüljendusTabel.Controls.Add(this.KuupäevBoks, 1, 1);
       this.FaktKüljendusTabel.Controls.Add(this.KirjeldusBoks, 1, 3);
       this.FaktKüljendusTabel.Controls.Add(this.FaktNupudLillKüljendus, 0, 4);
-      this.FaktKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.FaktKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Top;
       this.FaktKüljendusTabel.Location = new System.Drawing.Point(3, 21);
       this.FaktKüljendusTabel.Name = "FaktKüljendusTabel";
       this.FaktKüljendusTabel.RowCount = 5;

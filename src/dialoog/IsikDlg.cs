@@ -26,6 +26,11 @@ namespace Sugupuu.dialoog
     public IsikDlg(ISIK UusIsik, List<FOTO> arrFOTOD, RaamAken raam)
     {
       InitializeComponent();
+      // A click focuses the list itself, as in InimesedPaneel, so its Focused handler sees mouse picks.
+      FaktidLoendVaade.MouseDown += (s, e) => FaktidLoendVaade.Focus();
+      // Mono reports the list's selection only once the Facts tab is shown, so the fact editor
+      // loads the selected fact then.
+      FaktidLoendVaade.VisibleChanged += (s, e) => LisaVäärtused();
 
       m_arrKOIKFOTOD = new List<FOTO>();
 

@@ -43,6 +43,9 @@ namespace Sugupuu.dialoog
       m_arrKOIKFOTOD = new List<FOTO>(arrFOTOD);
       m_nValitudLaps = 0;
       m_nMärkmedIndeks = 0;
+      // A click focuses the control itself, as in InimesedPaneel, so the Focused handlers see mouse picks.
+      StaatusLiit.MouseDown += (s, e) => StaatusLiit.Focus();
+      LapsedLoend.MouseDown += (s, e) => LapsedLoend.Focus();
 
       // Item n is the PERESTAATUS value n + 1.
       foreach (PERESTAATUS staatus in Enum.GetValues(typeof(PERESTAATUS)))

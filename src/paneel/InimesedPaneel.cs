@@ -55,6 +55,9 @@ namespace Sugupuu.paneel
             m_cInimesedLiitBoks.Font = cFont;
             m_cInimesedLiitBoks.DropDownStyle = ComboBoxStyle.DropDownList;
             m_cInimesedLiitBoks.Dock = DockStyle.Top;
+            // A click focuses the box itself: Mono focuses a clicked control only while its window
+            // holds focus, which no window does after a dialog closes, and the handler needs Focused.
+            m_cInimesedLiitBoks.MouseDown += (s, e) => m_cInimesedLiitBoks.Focus();
 
             m_cOtsiNupp = new Button();
             m_cOtsiNupp.Font = cFont;

@@ -18,7 +18,7 @@ namespace Sugupuu.Tests
             File.ReadAllLines(Path.Combine(kaust, "PEREKONNAD.txt")).Select(r => new PEREKOND(r.Split('\t')[1])).ToList();
 
         /// <summary>The first couple, added as the empty tree's "Add a family" button does.</summary>
-        static void LisaPaar(RaamAken raam)
+        internal static void LisaPaar(RaamAken raam)
         {
             var nähtud = Abi.Vasta<LisaTeadmataPerekondDlg>(d =>
             {
@@ -55,6 +55,34 @@ namespace Sugupuu.Tests
             Assert.Equal("1950", naine.TooFakt("Death").m_strKuupäev);
             Assert.Equal("1925", pere.TooFakt("Marriage").m_strKuupäev);
             Assert.Equal(PERESTAATUS.LESK, pere.m_Staatus);
+        }
+
+        [Fact]
+        public void EemaldaLapsEemaldabHiiregaValitudLapse()
+        {
+            var raam = Abi.Raam();
+            string kaust = Abi.UusProjekt(raam);
+            LisaPaar(raam);
+
+            int nPüsib = 0;
+            var nähtud = Abi.Vasta<PerekondDlg>(d =>
+            {
+                for (int n = 0; n < 2; n++)
+                {
+                    Abi.Vasta<IsikDlg>(i => Abi.Klõpsa(i, "OKNupp"));
+                    Abi.Klõpsa(d, "LisaPoegNupp");
+                }
+                nPüsib = d.m_PEREKOND.m_arrLapsed[1];
+                // The first son is picked with the mouse after the person dialogs have closed.
+                var lapsed = Abi.Väli<ListView>(d, "LapsedLoend");
+                Abi.Kutsu(lapsed, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                lapsed.Items[0].Selected = true;
+                Abi.Klõpsa(d, "EemaldaLapsNupp");
+                Abi.Klõpsa(d, "OKNupp");
+            });
+            raam.RedigeeriPerekond(raam.m_arrPEREKOND[0], true);
+            Assert.True(nähtud());
+            Assert.Equal(nPüsib, Assert.Single(Assert.Single(Pered(kaust)).m_arrLapsed));
         }
 
         [Fact]
