@@ -39,5 +39,31 @@ namespace Sugupuu.Tests
             Assert.True(nähtud());
             Assert.Equal(nEnne, nPärast);
         }
+
+        /// <summary>A person with one fact: the Facts tab opens with that fact in the editor, ready to edit.</summary>
+        [Fact]
+        public void FaktidSakkAvanebValitudFaktiga()
+        {
+            var raam = Abi.Raam();
+            Abi.UusProjekt(raam);
+            var isik = raam.KOPEERIisik(new ISIK { m_IDE = { m_nID = raam.TooVabaIsikID() }, m_SUGU = SUGU.MEES, m_POOL = POOL.VASAKUL });
+            isik.LooUusFakt("Born", null, "Tartu", null, null, null);
+            raam.SALVESTAisik(isik);
+            string strKoht = null;
+            bool bMuuda = false;
+            var nähtud = Abi.Vasta<IsikDlg>(d =>
+            {
+                var sakk = Abi.Väli<TabPage>(d, "FaktidSakk");
+                ((TabControl)sakk.Parent).SelectedTab = sakk;
+                Application.DoEvents();
+                strKoht = Abi.Väli<TextBox>(d, "KohtBoks").Text;
+                bMuuda = Abi.Väli<Button>(d, "MuudaFaktNupp").Enabled;
+                Abi.Klõpsa(d, "LoobuNupp");
+            });
+            raam.RedigeeriIsik(isik);
+            Assert.True(nähtud());
+            Assert.Equal("Tartu", strKoht);
+            Assert.True(bMuuda);
+        }
     }
 }
