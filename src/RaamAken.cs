@@ -425,11 +425,14 @@ namespace Sugupuu
 
         public void LisaTEGEVUSPluss()
         {
-            // Same cap as the undo list. After adding, the toolbar is refreshed so the back and
-            // forward buttons follow the new counts.
+            // Same cap as the undo list. A new step ends what can be redone; Tagasi and Edasi do
+            // not come here. After adding, the toolbar is refreshed so the back and forward buttons
+            // follow the new counts.
             if (m_arrTAGASIPluss.Count == m_nMaksTegevus) m_arrTAGASIPluss.RemoveAt(0);
             TEGEVUS Uus = new TEGEVUS(m_arrISIK, m_arrPEREKOND, m_ideValitud, m_ideGraafika, m_arrFOTO);
             m_arrTAGASIPluss.Add(Uus);
+            m_arrUUESTIMiinus.Clear();
+            m_arrUUESTIPluss.Clear();
             VarskendaTooriba();
         }
 

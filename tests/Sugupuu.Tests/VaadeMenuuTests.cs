@@ -72,6 +72,21 @@ namespace Sugupuu.Tests
         }
 
         [Fact]
+        public void UusMuudatusPärastTagasiLõpetabEdasi()
+        {
+            var raam = Abi.Raam();
+            string kaust = Abi.ProjektIsikuga(raam);
+            LisaIsikuga(Üksus(raam, "IsikudMenüü", "Children", "Add a son"));
+            Abi.Klõpsa(raam, "TagasiNupp");
+            LisaIsikuga(Üksus(raam, "IsikudMenüü", "Children", "Add a daughter"));
+
+            Assert.False(Üksus(raam, "VaadeMenüü", "Forward").Enabled);
+            var isikud = Read(kaust, "ISIKUD.txt").Select(r => new ISIK(r.Split('\t')[1])).ToList();
+            Assert.Equal(2, isikud.Count);
+            Assert.Contains(isikud, i => i.m_SUGU == SUGU.NAINE);
+        }
+
+        [Fact]
         public void IsikuMenüüLisabIsaJaKustutabIsiku()
         {
             var raam = Abi.Raam();
