@@ -697,6 +697,10 @@ namespace Sugupuu
                 LisaTEGEVUSMiinus();
                 IsikValitud.m_arrVANEMAD.RemoveAt(IsikValitud.m_nValitudVanem);                
                 IsikValitud.m_nValitudVanem = IsikValitud.m_arrVANEMAD.Count - 1;                
+                // The child leaves that couple's family too, as the family dialog's Remove child does.
+                PEREKOND Pere = m_arrPEREKOND.Find(p => p.m_arrLapsed.Contains(IsikValitud.m_IDE.m_nID) && p.m_ideMees.OnSamaNulliga(Vanem.m_ideVasak) && p.m_ideNaine.OnSamaNulliga(Vanem.m_ideParem));
+                Pere?.m_arrLapsed.Remove(IsikValitud.m_IDE.m_nID);
+                SALVESTApere(Pere);
 
                 SALVESTAisik(IsikValitud);
                 VärskendaPerekond(IsikValitud);

@@ -87,6 +87,21 @@ namespace Sugupuu.Tests
         }
 
         [Fact]
+        public void LahutaVanemadEemaldabLapsePerekonnast()
+        {
+            var raam = Abi.Raam();
+            string kaust = Abi.ProjektIsikuga(raam);
+            ISIK laps = raam.m_arrISIK[0];
+            LisaIsikuga(Üksus(raam, "IsikudMenüü", "Parents", "Add father"));
+            raam.VärskendaIsik(laps);
+
+            var jah = VastaJah();
+            Üksus(raam, "IsikudMenüü", "Parents", "Separate parents").PerformClick();
+            Assert.True(jah());
+            Assert.Empty(new PEREKOND(Assert.Single(Read(kaust, "PEREKONNAD.txt")).Split('\t')[1]).m_arrLapsed);
+        }
+
+        [Fact]
         public void IsikuMenüüLisabIsaJaKustutabIsiku()
         {
             var raam = Abi.Raam();
