@@ -58,8 +58,10 @@ namespace Sugupuu.dialoog
             m_cRaam.m_clNaineKaart = NaisteVärvNupp.Värv;
             m_cRaam.m_clTeadmataKaart = TeadmataVärvNupp.Värv;
             m_cRaam.m_clPuuTagaplaan = TaustaVärvNupp.Värv;
-            // This runs after all four assignments, so the tree redraws with the new colours.
+            // This runs after all four assignments, so the tree redraws with the new colours, and
+            // the settings file keeps them.
             m_cRaam.KuvaTegevus(VAATEAKEN.PUU);
+            m_cRaam.SALVESTASeaded();
             DialogResult = DialogResult.OK;
         }
 

@@ -49,6 +49,22 @@ namespace Sugupuu.Tests
         }
 
         [Fact]
+        public void PuuStiilideOkSalvestabVärvid()
+        {
+            var raam = Abi.Raam();
+            string kaust = Abi.ProjektIsikuga(raam);
+            var nähtud = Abi.Vasta<ValikudDlg>(d =>
+            {
+                Abi.Väli<juhtija.VärvNupp>(d, "TaustaVärvNupp").Värv = Color.Red;
+                Abi.Klõpsa(d, "OKNupp");
+            });
+            Abi.Kutsu(Abi.Väli<object>(raam.m_cTegevusedPaneel.m_cSugupuuPaneel, "m_cPuuAken"), "M_cStiilidNupp_Click", null, EventArgs.Empty);
+            Assert.True(nähtud());
+            Assert.Equal(Color.Red, raam.m_clPuuTagaplaan);
+            Assert.Equal(raam.TooSeadedSone(), File.ReadAllText(Path.Combine(kaust, "SEADED.txt")));
+        }
+
+        [Fact]
         public void LoobuJatabDiagrammiFaili()
         {
             var raam = Abi.Raam();
