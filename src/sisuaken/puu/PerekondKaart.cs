@@ -272,9 +272,8 @@ namespace Sugupuu.sisuaken.puu
                stringFormat8.FormatFlags = StringFormatFlags.MeasureTrailingSpaces;
                sz8 = g.MeasureString(fAbi.m_strKuupäev, fSisu, s.Width, stringFormat8);
 
-               // The date and place values use a fixed x of 274, not one derived from iX, so long
-               // links can overlap them.
-               pbAbiKuupäev1.SetBounds(274, 4, (int)sz8.Width + 1, (int)sz8.Height + 1);
+               // The date and place values follow their captions with an 8-pixel gap.
+               pbAbiKuupäev1.SetBounds(iX + (int)sz7.Width + 1 + 8, 4, (int)sz8.Width + 1, (int)sz8.Height + 1);
                this.Controls.Add(pbAbiKuupäev1);
             }
 
@@ -301,7 +300,7 @@ namespace Sugupuu.sisuaken.puu
                stringFormat8.FormatFlags = StringFormatFlags.MeasureTrailingSpaces;
                sz8 = g.MeasureString(fAbi.m_strKoht, fSisu, s.Width, stringFormat8);
 
-               pbAbiKoht1.SetBounds(274, 4 + 22, (int)sz8.Width + 1, (int)sz8.Height + 1);
+               pbAbiKoht1.SetBounds(iX + (int)sz7.Width + 1 + 8, 4 + 22, (int)sz8.Width + 1, (int)sz8.Height + 1);
                this.Controls.Add(pbAbiKoht1);
             }
          }
