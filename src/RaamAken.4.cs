@@ -584,7 +584,7 @@ namespace Sugupuu
                     nFotoID = m_nMeediaLoendur;
                     // Files that are not photos keep their own file name. Two imports with the
                     // same name replace each other's stored copy.
-                    strNimi = strFail.Substring(strFail.LastIndexOf('\\') + 1);
+                    strNimi = strFail.Substring(strFail.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     string dfaili = m_strProjektiKaust + @"\FOTOD" + @"\" + strNimi;
                     if (File.Exists(dfaili)) {
                         File.Delete(dfaili);
@@ -595,10 +595,10 @@ namespace Sugupuu
                 cFoto.m_nPiltID = nFotoID;
                 cFoto.m_strFailinimi = strNimi;
                 try {
-                    // The title is the file name between the last backslash and the last dot. If
-                    // the path has no dot, or the dot comes before the last backslash, the length
+                    // The title is the file name between the last separator and the last dot. If
+                    // the path has no dot, or the dot comes before the last separator, the length
                     // is negative and Substring throws. The catch then leaves the title unset.
-                    cFoto.m_strTiitel = strFail.Substring(strFail.LastIndexOf('\\') + 1, strFail.LastIndexOf('.') - (strFail.LastIndexOf('\\') + 1));
+                    cFoto.m_strTiitel = strFail.Substring(strFail.LastIndexOf(Path.DirectorySeparatorChar) + 1, strFail.LastIndexOf('.') - (strFail.LastIndexOf(Path.DirectorySeparatorChar) + 1));
                 }
                 catch {
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 
 namespace Sugupuu.objektid {
   /// <summary>
@@ -72,7 +73,7 @@ namespace Sugupuu.objektid {
     }
   }
   /// <summary>
-  /// Photo record; the file lives in the project's fotod folder.
+  /// Photo record; the file lives in the project's FOTOD folder.
   /// </summary>
   public class FOTO {
     public int m_nPiltID;
@@ -96,7 +97,7 @@ namespace Sugupuu.objektid {
       m_cFotoSuurus = new Size(0,0);
     }
     public string TooFailiTee(RaamAken raam) {
-      return raam.m_strProjektiKaust+"\\"+ "fotod" + @"\" + m_strFailinimi;
+      return Path.Combine(raam.m_strProjektiKaust, "FOTOD", m_strFailinimi).Replace('\\', Path.DirectorySeparatorChar);
     }
     /// <summary>
     /// A stored size of 0 in either dimension means unknown: photos are measured by loading the

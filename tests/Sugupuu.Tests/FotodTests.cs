@@ -32,7 +32,7 @@ namespace Sugupuu.Tests
         static (RaamAken, ISIK, FotodAken, ListView, string) ProjektFotoga()
         {
             var raam = Abi.Raam();
-            string kaust = Abi.UusProjekt(raam);
+            string kaust = Abi.UusProjekt(raam, Guid.NewGuid().ToString("N"));
             var isik = raam.KOPEERIisik(new ISIK { m_IDE = { m_nID = 1 }, m_SUGU = SUGU.NAINE });
             raam.SALVESTAisik(isik);
             string png = Path.Combine(kaust, "pilt.png");
@@ -103,6 +103,38 @@ namespace Sugupuu.Tests
             Assert.Empty(raam.m_arrFOTO);
             Assert.Empty(File.ReadAllLines(Path.Combine(raam.m_strProjektiKaust, "FOTOD.txt")));
             Assert.Null(isik.m_bmFoto);
+        }
+
+        [Fact]
+        public void FotoOnFOTODKaustasJaIsikuFotoLaebPealeProjektiAvamist()
+        {
+            var (raam, isik, _, _, _) = ProjektFotoga();
+            string kaust = raam.m_strProjektiKaust, nimi = raam.m_strProjektiNimi;
+            Assert.True(File.Exists(Path.Combine(kaust, "FOTOD", raam.m_arrFOTO[0].m_strFailinimi)));
+
+            raam = Abi.Raam();
+            var ava = Abi.Vasta<AvaProjektDlg>(d =>
+            {
+                Abi.Väli<TextBox>(d, "ProjektiKaustBoks").Text = Path.GetDirectoryName(kaust);
+                Abi.Väli<ListBox>(d, "ProjektidLoand").SelectedItem = nimi;
+                Abi.Klõpsa(d, "OKNupp");
+            });
+            Abi.Klõpsa(raam, "FailAvaProjektÜksus");
+            Assert.True(ava());
+            Assert.NotNull(raam.m_arrISIK.Single(i => i.m_IDE.m_nID == isik.m_IDE.m_nID).m_bmFoto);
+        }
+
+        [Fact]
+        public void DokumentKopeeritakseFOTODKaustaOmaNimegaJaPealkirjaksNimi()
+        {
+            var (raam, _, aken, _, _) = ProjektFotoga();
+            string txt = Path.Combine(raam.m_strProjektiKaust, "tunnistus.txt");
+            File.WriteAllText(txt, "sisu");
+            LisaFoto(() => Abi.Väli<ContextMenuStrip>(aken, "m_cLisaMenüü").Items[1].PerformClick(), txt);
+            FOTO dok = raam.m_arrFOTO.Last();
+            Assert.Equal(FOTOTÜÜP.DOKUMENT, dok.m_FOTOTÜÜP);
+            Assert.Equal("tunnistus", dok.m_strTiitel);
+            Assert.Equal("sisu", File.ReadAllText(Path.Combine(raam.m_strProjektiKaust, "FOTOD", "tunnistus.txt")));
         }
 
         [Fact]
