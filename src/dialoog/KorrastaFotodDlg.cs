@@ -825,7 +825,7 @@ namespace Sugupuu.dialoog {
             this.ValiKüljendusTabel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.ValiKüljendusTabel.Controls.Add(this.SirviSeostatudFotodValik, 0, 0);
             this.ValiKüljendusTabel.Controls.Add(this.SeostaFotosidValik, 0, 1);
-            this.ValiKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ValiKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Top;
             this.ValiKüljendusTabel.Location = new System.Drawing.Point(3, 18);
             this.ValiKüljendusTabel.Name = "ValiKüljendusTabel";
             this.ValiKüljendusTabel.RowCount = 2;
@@ -881,7 +881,7 @@ namespace Sugupuu.dialoog {
             this.VormingKüljendusTabel.Controls.Add(this.TabelValik, 0, 0);
             this.VormingKüljendusTabel.Controls.Add(this.PisipildidValik, 0, 1);
             this.VormingKüljendusTabel.Controls.Add(this.LiugurKüljendusTabel, 1, 0);
-            this.VormingKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.VormingKüljendusTabel.Dock = System.Windows.Forms.DockStyle.Top;
             this.VormingKüljendusTabel.Location = new System.Drawing.Point(3, 18);
             this.VormingKüljendusTabel.Name = "VormingKüljendusTabel";
             this.VormingKüljendusTabel.RowCount = 2;
@@ -1011,7 +1011,7 @@ namespace Sugupuu.dialoog {
             this.VaataLillKüljendus.Controls.Add(this.FotodRuut);
             this.VaataLillKüljendus.Controls.Add(this.DokumendidRuut);
             this.VaataLillKüljendus.Controls.Add(this.VideoHeliRuut);
-            this.VaataLillKüljendus.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.VaataLillKüljendus.Dock = System.Windows.Forms.DockStyle.Top;
             this.VaataLillKüljendus.Location = new System.Drawing.Point(3, 18);
             this.VaataLillKüljendus.Name = "VaataLillKüljendus";
             this.VaataLillKüljendus.Padding = new System.Windows.Forms.Padding(6);
