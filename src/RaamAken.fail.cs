@@ -101,7 +101,17 @@ namespace Sugupuu
             m_cPrintDlg.Document = m_PrindiDokument;
             if (m_cPrintDlg.ShowDialog() == DialogResult.OK)
             {
-                m_PrindiDokument.Print();
+                try
+                {
+                    // A print preview leaves its own controller on the document under Mono; the job
+                    // gets the one PrintDocument makes on Windows.
+                    m_PrindiDokument.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
+                    m_PrindiDokument.Print();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 
@@ -113,6 +123,9 @@ namespace Sugupuu
         private void FailPrindiEelvaadeÜksus_Click(object sender, EventArgs e)
         {
             KoostaPrindiLehed();
+            // Mono's preview keeps a status-dialog controller it finds on the document (a Print leaves
+            // one) and then sends a real job; with none it uses its own.
+            m_PrindiDokument.PrintController = null;
             m_cPrindiEelvaadeDlg.Document = m_PrindiDokument;
             m_cPrindiEelvaadeDlg.ShowDialog();
         }

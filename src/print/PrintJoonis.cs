@@ -62,7 +62,10 @@ namespace Sugupuu.print
         public List<Bitmap> TooPrindiLehed()
         {  
             List<Bitmap> arrLehed = new List<Bitmap>();
-            Size szLeht = new Size(m_cRaam.m_PrindiDokument.PrinterSettings.DefaultPageSettings.Bounds.Width * m_nJoonisSuum / 100, m_cRaam.m_PrindiDokument.PrinterSettings.DefaultPageSettings.Bounds.Height * m_nJoonisSuum / 100);
+            // The drawing is laid out on whole pages. Windows' Bounds is the whole page at 0,0; Mono's is
+            // the page inside its margins, placed at the left and top margin, so both are added back.
+            Rectangle rcLeht = m_cRaam.m_PrindiDokument.PrinterSettings.DefaultPageSettings.Bounds;
+            Size szLeht = new Size((rcLeht.Width + 2 * rcLeht.X) * m_nJoonisSuum / 100, (rcLeht.Height + 2 * rcLeht.Y) * m_nJoonisSuum / 100);
             Size szJoonis = m_bmJOONIS.Size;
 
             int i, j;

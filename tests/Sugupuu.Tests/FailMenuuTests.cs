@@ -70,10 +70,10 @@ namespace Sugupuu.Tests
         }
 
         /// <summary>
-        /// Runs the action while cancelling the topmost modal form, and returns the kinds met. Mono
+        /// Runs the action while cancelling (with bOK accepting) the topmost modal form, and returns the kinds met. Mono
         /// with no printer installed answers a print preview with a "No printers are installed." box.
         /// </summary>
-        static List<string> Loobu(Action tegevus)
+        static List<string> Loobu(Action tegevus, bool bOK = false)
         {
             var arrNähtud = new List<string>();
             var taimer = new Timer { Interval = 50 };
@@ -81,8 +81,11 @@ namespace Sugupuu.Tests
             {
                 var vorm = Application.OpenForms.OfType<Form>().LastOrDefault(f => f.Visible && f.Modal);
                 if (vorm == null) return;
+                // A print preview makes its pages when first drawn: wait for that.
+                if (vorm is PrintPreviewDialog p && Abi.Väli<object>(p.PrintPreviewControl, "page_infos") == null) return;
                 arrNähtud.Add(vorm.GetType().Name);
-                vorm.DialogResult = DialogResult.Cancel;
+                if (bOK && vorm.AcceptButton != null) vorm.AcceptButton.PerformClick();
+                else vorm.DialogResult = DialogResult.Cancel;
             };
             taimer.Start();
             tegevus();
@@ -204,7 +207,8 @@ namespace Sugupuu.Tests
             Assert.True(print());
             var arrLehed = Abi.Väli<List<Bitmap>>(raam, "m_arrPrintLehed");
             Assert.NotEmpty(arrLehed);
-            Assert.Equal(raam.m_PrindiDokument.PrinterSettings.DefaultPageSettings.Bounds.Width, arrLehed[0].Width);
+            // Cut as the drawing is laid out: on whole pages.
+            Assert.Equal(raam.m_JOONISVALIKUD.m_nPaberiLaius, arrLehed[0].Width);
         }
 
         [Fact]
@@ -227,6 +231,20 @@ namespace Sugupuu.Tests
             // With no page the job is cancelled before any page is drawn.
             arrLehed.Clear();
             Assert.Null(Trüki(raam.m_PrindiDokument));
+        }
+
+        [Fact]
+        public void EelvaadePealeTrukkiKasutabOmaKontrollerit()
+        {
+            var raam = Projekt();
+            Abi.Kutsu(raam, "AruPereÜksus_Click", null, EventArgs.Empty);
+            // OK in the print dialog; with no printer installed the job ends in a message box.
+            Loobu(() => Abi.Klõpsa(raam, "FailPrindiÜksus"), true);
+            Assert.Contains("PrintPreviewDialog", Loobu(() => Abi.Klõpsa(raam, "FailPrindiEelvaadeÜksus")));
+            // Mono's preview draws the pages through its own preview controller, not a print job.
+            var cEelvaade = Abi.Väli<PrintPreviewDialog>(raam, "m_cPrindiEelvaadeDlg").PrintPreviewControl;
+            Assert.Same(Abi.Väli<PreviewPrintController>(cEelvaade, "controller"),
+                Abi.Väli<PrintController>(raam.m_PrindiDokument.PrintController, "underlyingController"));
         }
 
         static List<Bitmap> Trüki(PrintDocument dok)
