@@ -102,6 +102,21 @@ namespace Sugupuu.Tests
             return kaust;
         }
 
+        /// <summary>The project in kaust opened through File > Open project, with the dialog answered.</summary>
+        public static RaamAken AvaProjekt(string kaust, string nimi)
+        {
+            var raam = Raam();
+            var ava = Vasta<dialoog.AvaProjektDlg>(d =>
+            {
+                Väli<TextBox>(d, "ProjektiKaustBoks").Text = Path.GetDirectoryName(kaust);
+                Väli<ListBox>(d, "ProjektidLoand").SelectedItem = nimi;
+                Klõpsa(d, "OKNupp");
+            });
+            Klõpsa(raam, "FailAvaProjektÜksus");
+            Assert.True(ava());
+            return raam;
+        }
+
         /// <summary>A new project with one person added through the person dialog, answered with OK.</summary>
         public static string ProjektIsikuga(RaamAken raam)
         {

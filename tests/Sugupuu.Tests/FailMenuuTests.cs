@@ -150,15 +150,7 @@ namespace Sugupuu.Tests
             Assert.True(uus());
             Assert.True(File.Exists(Path.Combine(kaust, "info.txt")));
 
-            raam = Abi.Raam();
-            var ava = Abi.Vasta<AvaProjektDlg>(d =>
-            {
-                Abi.Väli<TextBox>(d, "ProjektiKaustBoks").Text = Path.GetDirectoryName(kaust);
-                Abi.Väli<ListBox>(d, "ProjektidLoand").SelectedItem = nimi;
-                Abi.Klõpsa(d, "OKNupp");
-            });
-            Abi.Klõpsa(raam, "FailAvaProjektÜksus");
-            Assert.True(ava());
+            raam = Abi.AvaProjekt(kaust, nimi);
             Assert.Equal(kaust, raam.m_strProjektiKaust);
             Assert.Equal("Family Tree Builder - " + nimi, raam.Text);
         }

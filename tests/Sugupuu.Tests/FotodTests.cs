@@ -112,15 +112,7 @@ namespace Sugupuu.Tests
             string kaust = raam.m_strProjektiKaust, nimi = raam.m_strProjektiNimi;
             Assert.True(File.Exists(Path.Combine(kaust, "FOTOD", raam.m_arrFOTO[0].m_strFailinimi)));
 
-            raam = Abi.Raam();
-            var ava = Abi.Vasta<AvaProjektDlg>(d =>
-            {
-                Abi.Väli<TextBox>(d, "ProjektiKaustBoks").Text = Path.GetDirectoryName(kaust);
-                Abi.Väli<ListBox>(d, "ProjektidLoand").SelectedItem = nimi;
-                Abi.Klõpsa(d, "OKNupp");
-            });
-            Abi.Klõpsa(raam, "FailAvaProjektÜksus");
-            Assert.True(ava());
+            raam = Abi.AvaProjekt(kaust, nimi);
             Assert.NotNull(raam.m_arrISIK.Single(i => i.m_IDE.m_nID == isik.m_IDE.m_nID).m_bmFoto);
         }
 
