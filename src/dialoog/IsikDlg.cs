@@ -29,8 +29,8 @@ namespace Sugupuu.dialoog
       // A click focuses the list itself, as in InimesedPaneel, so its Focused handler sees mouse picks.
       FaktidLoendVaade.MouseDown += (s, e) => FaktidLoendVaade.Focus();
       // Mono reports the list's selection only once the Facts tab is shown, so the fact editor
-      // loads the selected fact then.
-      FaktidLoendVaade.VisibleChanged += (s, e) => LisaVäärtused();
+      // loads the selected fact then (not when the tab or the dialog hides).
+      FaktidLoendVaade.VisibleChanged += (s, e) => { if (FaktidLoendVaade.Visible) LisaVäärtused(); };
 
       m_arrKOIKFOTOD = new List<FOTO>();
 
