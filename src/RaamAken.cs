@@ -66,8 +66,8 @@ namespace Sugupuu
         private int m_nValitudPrintLeht;
         private PEREKOND m_menüüPEREKOND;
         private ISIK m_menüüISIK;
-        private string[] m_arrÜldine = new string[] { "Birth", "Buried", "Death", "Education", "Immigration", "Citizenship", "Occupation", "Religion", "Marriage", "Title" };
-        private string[] m_arrSünd = new string[] { "Alternative birth information", "Baptism", "Leer", "Name of the child", "Miscarriage", "Baptism", "Birth", "Pidyon haben", "Zeved habat" };
+        private string[] m_arrÜldine = new string[] { "Born", "Buried", "Death", "Education", "Immigration", "Citizenship", "Occupation", "Religion", "Marriage", "Title" };
+        private string[] m_arrSünd = new string[] { "Alternative birth information", "Baptism", "Leer", "Name of the child", "Miscarriage", "Baptism", "Born", "Pidyon haben", "Zeved habat" };
         private string[] m_arrSurm = new string[] { "Alternative information about burial", "Alternative information about death", "Buried", "Memorial", "Miscarriage", "Death", "Probate", "Testament", "Cremation" };
         private string[] m_arrRistimine = new string[] { "Alternative Information on Baptism", "Baptism", "The First Eucharist", "The Church", "Mission", "Baptism as an Adult", "The Consecration of a Spiritual" };
         private string[] m_arrJudaism = new string[] { "Bar Mitzvah", "Bat Mitzvah", "Hassidism", "Naming a Child", "Pidyon haben", "Descent", "Zeved habat", "Circumcision" };

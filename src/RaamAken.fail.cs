@@ -77,6 +77,8 @@ namespace Sugupuu
         private void KoostaPrindiLehed()
         {
             m_arrPrintLehed.Clear();
+            // The job prints with the page settings the pages are cut for (Mono's document keeps its own copy).
+            m_PrindiDokument.DefaultPageSettings = m_PrindiDokument.PrinterSettings.DefaultPageSettings;
             // Both print classes need the selected person; without one they draw no page.
             if (TooIsik(m_ideValitud) == null) return;
             paneel.VAATEAKEN vaade = m_cTegevusedPaneel.m_cSugupuuPaneel.m_VAATEAKEN;
@@ -141,6 +143,11 @@ namespace Sugupuu
             cPageSetupDialog.AllowPrinter = false;
             if (cPageSetupDialog.ShowDialog() == DialogResult.OK)
             {
+                // The diagram is laid out on its own paper: it takes the chosen one, as Choose paper size does.
+                m_JOONISVALIKUD.m_strPaberiNimi = cPageSetupDialog.PageSettings.PaperSize.PaperName;
+                m_JOONISVALIKUD.m_nPaberiLaius = cPageSetupDialog.PageSettings.PaperSize.Width;
+                m_JOONISVALIKUD.m_nPaberiKõrgus = cPageSetupDialog.PageSettings.PaperSize.Height;
+                SALVESTADiagramm();
                 KuvaTegevus(m_cTegevusedPaneel.m_cSugupuuPaneel.m_VAATEAKEN);
             }
             cPageSetupDialog.Dispose();

@@ -150,9 +150,8 @@ namespace Sugupuu.dialoog
                 arrJuhtija[1] = strNimi;
                 arrJuhtija[2] = strSugulussidemed;
                 ListViewItem rida = new ListViewItem(arrJuhtija);
-                // Row 0 is marked along with the current row. The detail fields follow
-                // m_nValitudIndeks, not the visible selection.
-                if( i == nValitudIndeks || i == 0 ) rida.Selected = true;
+                // The current row is marked; the detail fields follow m_nValitudIndeks.
+                if( i == nValitudIndeks ) rida.Selected = true;
                 rida.Tag = cVanemad;
                 VanemadLoend.Items.Add(rida);
             }

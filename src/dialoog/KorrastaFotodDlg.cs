@@ -886,7 +886,8 @@ namespace Sugupuu.dialoog {
             this.VormingKüljendusTabel.Name = "VormingKüljendusTabel";
             this.VormingKüljendusTabel.RowCount = 2;
             this.VormingKüljendusTabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.VormingKüljendusTabel.RowStyles.Add(new System.Windows.Forms.RowStyle());
+            // Tall enough for the slider table that spans both rows (Mono sizes auto rows without it).
+            this.VormingKüljendusTabel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 50F));
             this.VormingKüljendusTabel.Size = new System.Drawing.Size(395, 76);
             this.VormingKüljendusTabel.TabIndex = 0;
             //

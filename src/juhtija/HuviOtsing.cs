@@ -170,7 +170,8 @@ namespace Sugupuu.juhtija
             }
             set
             {
-                m_cTekstLiit.Text = value;
+                // Setting the same text again makes the combo select the matching item and its text.
+                if (m_cTekstLiit.Text != value) m_cTekstLiit.Text = value;
             }
         }
     }

@@ -239,6 +239,106 @@ namespace Sugupuu.Tests
                 Abi.Väli<PrintController>(raam.m_PrindiDokument.PrintController, "underlyingController"));
         }
 
+        /// <summary>File > Print settings..., with Landscape or Portrait chosen and OK.</summary>
+        static void PrindiSeaded(RaamAken raam, bool bRõhtne)
+        {
+            bool bNähtud = false;
+            var taimer = new Timer { Interval = 50 };
+            taimer.Tick += (s, e) =>
+            {
+                var dlg = Application.OpenForms.OfType<Form>().Where(f => f.Visible && f.Modal)
+                    .Select(f => f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)).OfType<PageSetupDialog>().FirstOrDefault();
+                if (dlg == null) return;
+                taimer.Dispose();
+                bNähtud = true;
+                Abi.Väli<RadioButton>(dlg, bRõhtne ? "radio_landscape" : "radio_portrait").Checked = true;
+                Abi.Väli<Button>(dlg, "button_ok").PerformClick();
+            };
+            taimer.Start();
+            Abi.Klõpsa(raam, "FailPrindiSeadistusedÜksus");
+            Assert.True(bNähtud);
+        }
+
+        /// <summary>A print controller that keeps each page's settings and draws the page into a bitmap.</summary>
+        class LehtedeKontroller : PrintController
+        {
+            public List<PageSettings> arrLehed = new List<PageSettings>();
+            public override Graphics OnStartPage(PrintDocument dok, PrintPageEventArgs e)
+            {
+                arrLehed.Add(e.PageSettings);
+                return Graphics.FromImage(new Bitmap(e.PageBounds.Width, e.PageBounds.Height));
+            }
+        }
+
+        [Fact]
+        public void RõhtpaigutusTrükibTerveJoonisegaRõhtsaidLehti()
+        {
+            var raam = Projekt();
+            Abi.Kutsu(raam, "JarVertÜksus_Click", null, EventArgs.Empty);
+            var leht = raam.m_PrindiDokument.PrinterSettings.DefaultPageSettings;
+            var cPaber = leht.PaperSize;
+            PrindiSeaded(raam, true);
+            try
+            {
+                Loobu(() => Abi.Klõpsa(raam, "FailPrindiEelvaadeÜksus"));
+                var arrLehed = Abi.Väli<List<Bitmap>>(raam, "m_arrPrintLehed");
+                var kontroller = new LehtedeKontroller();
+                raam.m_PrindiDokument.PrintController = kontroller;
+                raam.m_PrindiDokument.Print();
+                // Each tile lies whole on a landscape page of the job (Bounds lies inside the margins).
+                Assert.Equal(arrLehed.Count, kontroller.arrLehed.Count);
+                Assert.All(kontroller.arrLehed, p => Assert.True(p.Landscape && p.Bounds.Width + 2 * p.Bounds.X >= arrLehed[0].Width));
+            }
+            finally { leht.PaperSize = cPaber; leht.Landscape = false; }
+        }
+
+        [Fact]
+        public void PrindiSeadedHoiavadÜheLeheJooniseÜhelLehel()
+        {
+            var raam = Projekt();
+            Abi.Kutsu(raam, "JarVertÜksus_Click", null, EventArgs.Empty);
+            var leht = raam.m_PrindiDokument.PrinterSettings.DefaultPageSettings;
+            var cPaber = leht.PaperSize;
+            // The printer's own A4 (a CUPS PPD gives 826 wide), as the dialog leaves it when the printer has one.
+            leht.PaperSize = new PaperSize("A4", 826, 1169);
+            try
+            {
+                PrindiSeaded(raam, false);
+                Loobu(() => Abi.Klõpsa(raam, "FailPrindiEelvaadeÜksus"));
+                Assert.Single(Abi.Väli<List<Bitmap>>(raam, "m_arrPrintLehed"));
+            }
+            finally { leht.PaperSize = cPaber; }
+        }
+
+        [Fact]
+        public void JooniseÜldineSünnifaktNäitabSündi()
+        {
+            var raam = Projekt();
+            Abi.Kutsu(raam, "JarVertÜksus_Click", null, EventArgs.Empty);
+            var aken = Abi.Väli<suguaken.JoonisedAken>(raam.m_cTegevusedPaneel.m_cSugupuuPaneel, "m_cJoonisedAken");
+            Loobu(() => Abi.Klõpsa(raam, "FailPrindiEelvaadeÜksus"));
+            int nEnne = Tumedaid(Abi.Väli<List<Bitmap>>(raam, "m_arrPrintLehed")[0]);
+            // Options > Facts: the General list's birth entry is added.
+            var nähtud = Abi.Vasta<JooniseValikudDlg>(d =>
+            {
+                var sakk = Abi.Väli<TabPage>(d, "Sakk3");
+                ((TabControl)sakk.Parent).SelectedTab = sakk;
+                Application.DoEvents();
+                var kategooria = Abi.Väli<ComboBox>(d, "FaktiTüübidLiitBoks");
+                kategooria.Focus();
+                kategooria.SelectedIndex = 0;
+                var loend = Abi.Väli<CheckedListBox>(d, "VõimalikudFaktidLoend");
+                loend.Focus();
+                loend.SelectedIndex = 0;
+                Abi.Klõpsa(d, "LisaFaktNupp");
+                Abi.Klõpsa(d, "OKNupp");
+            });
+            Abi.Klõpsa(aken, "m_cValikudNupp");
+            Assert.True(nähtud());
+            Loobu(() => Abi.Klõpsa(raam, "FailPrindiEelvaadeÜksus"));
+            Assert.True(Tumedaid(Abi.Väli<List<Bitmap>>(raam, "m_arrPrintLehed")[0]) > nEnne);
+        }
+
         static List<Bitmap> Trüki(PrintDocument dok)
         {
             var algus = new PrintEventArgs();

@@ -40,6 +40,33 @@ namespace Sugupuu.Tests
             Assert.Equal(nEnne, nPärast);
         }
 
+        /// <summary>Typing into Citizenship keeps every key, also past a country in its list, and saves it as the fact.</summary>
+        [Fact]
+        public void KodakondsusHoiabTrükitudTeksti()
+        {
+            var raam = Abi.Raam();
+            Abi.UusProjekt(raam);
+            var isik = raam.KOPEERIisik(new ISIK { m_IDE = { m_nID = raam.TooVabaIsikID() }, m_SUGU = SUGU.MEES, m_POOL = POOL.VASAKUL });
+            raam.SALVESTAisik(isik);
+            string strFakt = null;
+            var nähtud = Abi.Vasta<IsikDlg>(d =>
+            {
+                var sakk = Abi.Väli<TabPage>(d, "InfoSakk");
+                ((TabControl)sakk.Parent).SelectedTab = sakk;
+                Application.DoEvents();
+                var liit = Abi.Väli<juhtija.FaktLiitBoks>(d, "KodakondusLiitBoks").m_cTekstLiit;
+                liit.Focus();
+                // Each key replaces the combo's selected text, as typing does.
+                var boks = Abi.Väli<TextBoxBase>(liit, "textbox_ctrl");
+                foreach (char c in "Estonian") boks.SelectedText = c.ToString();
+                strFakt = d.m_ISIK.TooFakt(new FTÄHENDUSED().KODAKONDSUS)?.m_strKirjeldus;
+                Abi.Klõpsa(d, "LoobuNupp");
+            });
+            raam.RedigeeriIsik(isik);
+            Assert.True(nähtud());
+            Assert.Equal("Estonian", strFakt);
+        }
+
         /// <summary>A person with one fact: the Facts tab opens with that fact in the editor, ready to edit.</summary>
         [Fact]
         public void FaktidSakkAvanebValitudFaktiga()

@@ -148,6 +148,35 @@ namespace Sugupuu.Tests
         }
 
         [Fact]
+        public void HaldaVanemaidRiviKlõpsValibPaari()
+        {
+            var raam = Abi.Raam();
+            Abi.ProjektIsikuga(raam);
+            ISIK laps = raam.m_arrISIK[0];
+            LisaIsikuga(Üksus(raam, "IsikudMenüü", "Parents", "Add father"));
+            // A second couple, as Merge parents adds one; the dialog opens on it.
+            raam.TooIsik(laps.m_IDE).m_arrVANEMAD.Add(new VANEMAD());
+            raam.VärskendaIsik(laps);
+
+            var nähtud = Abi.Vasta<HaldaVanemaidDlg>(d =>
+            {
+                // The first row is clicked, then Adopted is picked.
+                var loend = Abi.Väli<ListView>(d, "VanemadLoend");
+                loend.Focus();
+                loend.Items[0].Selected = true;
+                var liit = Abi.Väli<ComboBox>(d, "SugulussidemedLiitBoks");
+                Abi.Kutsu(liit, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                liit.SelectedIndex = 1;
+                Abi.Klõpsa(d, "ValmisNupp");
+            });
+            Üksus(raam, "IsikudMenüü", "Parents", "Manage parents").PerformClick();
+            Assert.True(nähtud());
+            laps = raam.TooIsik(laps.m_IDE);
+            Assert.Equal(VANEMATESUGULUS.ADOPTEERITUD, laps.m_arrVANEMAD[0].m_VANEMATESUGULUS);
+            Assert.Equal(VANEMATESUGULUS.LOOMULIK, laps.m_arrVANEMAD[1].m_VANEMATESUGULUS);
+        }
+
+        [Fact]
         public void StaatuseÜksusSeabNimetatudStaatuse()
         {
             var raam = Abi.Raam();
