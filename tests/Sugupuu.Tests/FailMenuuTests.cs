@@ -47,26 +47,35 @@ namespace Sugupuu.Tests
             Assert.True(nähtud());
         }
 
-        /// <summary>Answers the next file dialog (on Mono a form whose owner is the FileDialog) with the given path.</summary>
-        static Func<bool> VastaFail(string fail)
+        /// <summary>Answers the next common dialog of type T (on Mono a form whose owner is the dialog) with the action.</summary>
+        static Func<bool> VastaDialoog<T>(Action<T> tegevus) where T : CommonDialog
         {
-            // Mono's file dialog first opens the desktop folder (on a fresh machine) and stops on a
-            // message box when that folder is missing.
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             bool bNähtud = false;
             var taimer = new Timer { Interval = 50 };
             taimer.Tick += (s, e) =>
             {
                 var dlg = Application.OpenForms.OfType<Form>().Where(f => f.Visible && f.Modal)
-                    .Select(f => f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)).OfType<FileDialog>().FirstOrDefault();
+                    .Select(f => f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)).OfType<T>().FirstOrDefault();
                 if (dlg == null) return;
                 taimer.Dispose();
                 bNähtud = true;
-                Abi.Väli<ComboBox>(dlg, "fileNameComboBox").Text = fail;
-                Abi.Väli<Button>(dlg, "openSaveButton").PerformClick();
+                tegevus(dlg);
             };
             taimer.Start();
             return () => bNähtud;
+        }
+
+        /// <summary>Answers the next file dialog with the given path.</summary>
+        static Func<bool> VastaFail(string fail)
+        {
+            // Mono's file dialog first opens the desktop folder (on a fresh machine) and stops on a
+            // message box when that folder is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            return VastaDialoog<FileDialog>(dlg =>
+            {
+                Abi.Väli<ComboBox>(dlg, "fileNameComboBox").Text = fail;
+                Abi.Väli<Button>(dlg, "openSaveButton").PerformClick();
+            });
         }
 
         /// <summary>
@@ -242,21 +251,13 @@ namespace Sugupuu.Tests
         /// <summary>File > Print settings..., with Landscape or Portrait chosen and OK.</summary>
         static void PrindiSeaded(RaamAken raam, bool bRõhtne)
         {
-            bool bNähtud = false;
-            var taimer = new Timer { Interval = 50 };
-            taimer.Tick += (s, e) =>
+            var nähtud = VastaDialoog<PageSetupDialog>(dlg =>
             {
-                var dlg = Application.OpenForms.OfType<Form>().Where(f => f.Visible && f.Modal)
-                    .Select(f => f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f)).OfType<PageSetupDialog>().FirstOrDefault();
-                if (dlg == null) return;
-                taimer.Dispose();
-                bNähtud = true;
                 Abi.Väli<RadioButton>(dlg, bRõhtne ? "radio_landscape" : "radio_portrait").Checked = true;
                 Abi.Väli<Button>(dlg, "button_ok").PerformClick();
-            };
-            taimer.Start();
+            });
             Abi.Klõpsa(raam, "FailPrindiSeadistusedÜksus");
-            Assert.True(bNähtud);
+            Assert.True(nähtud());
         }
 
         /// <summary>A print controller that keeps each page's settings and draws the page into a bitmap.</summary>
