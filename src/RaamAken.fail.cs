@@ -143,10 +143,12 @@ namespace Sugupuu
             cPageSetupDialog.AllowPrinter = false;
             if (cPageSetupDialog.ShowDialog() == DialogResult.OK)
             {
-                // The diagram is laid out on its own paper: it takes the chosen one, as Choose paper size does.
+                // The diagram is laid out on its own paper: it takes the chosen one, as Choose paper size does,
+                // turned for Landscape as the pages are cut (PaperSize keeps its portrait sides).
+                bool bRõhtne = cPageSetupDialog.PageSettings.Landscape;
                 m_JOONISVALIKUD.m_strPaberiNimi = cPageSetupDialog.PageSettings.PaperSize.PaperName;
-                m_JOONISVALIKUD.m_nPaberiLaius = cPageSetupDialog.PageSettings.PaperSize.Width;
-                m_JOONISVALIKUD.m_nPaberiKõrgus = cPageSetupDialog.PageSettings.PaperSize.Height;
+                m_JOONISVALIKUD.m_nPaberiLaius = bRõhtne ? cPageSetupDialog.PageSettings.PaperSize.Height : cPageSetupDialog.PageSettings.PaperSize.Width;
+                m_JOONISVALIKUD.m_nPaberiKõrgus = bRõhtne ? cPageSetupDialog.PageSettings.PaperSize.Width : cPageSetupDialog.PageSettings.PaperSize.Height;
                 SALVESTADiagramm();
                 KuvaTegevus(m_cTegevusedPaneel.m_cSugupuuPaneel.m_VAATEAKEN);
             }

@@ -1038,10 +1038,11 @@ namespace Sugupuu.dialoog
             if (cPageSetupDialog.ShowDialog() == DialogResult.OK)
             {
                 string strUusPaberiNimi = cPageSetupDialog.PageSettings.PaperSize.PaperName;
-                // PaperSize measures in hundredths of an inch, so A4 gives about 827 by 1169.
+                // PaperSize measures in hundredths of an inch, so A4 gives about 827 by 1169. It keeps
+                // its portrait sides, so Landscape turns them, as the print pages are cut.
                 int nUusPaberiLaius = cPageSetupDialog.PageSettings.PaperSize.Width;
                 int nUusPaberiKorgus = cPageSetupDialog.PageSettings.PaperSize.Height;
-                m_cPaberiSuurus = new Size(nUusPaberiLaius, nUusPaberiKorgus);
+                m_cPaberiSuurus = cPageSetupDialog.PageSettings.Landscape ? new Size(nUusPaberiKorgus, nUusPaberiLaius) : new Size(nUusPaberiLaius, nUusPaberiKorgus);
                 m_strPaberiNimi = strUusPaberiNimi;
                 PaberiNimiPealdis.Text = "(" + strUusPaberiNimi + ")";
             }

@@ -286,7 +286,9 @@ namespace Sugupuu.Tests
                 var kontroller = new LehtedeKontroller();
                 raam.m_PrindiDokument.PrintController = kontroller;
                 raam.m_PrindiDokument.Print();
-                // Each tile lies whole on a landscape page of the job (Bounds lies inside the margins).
+                // The one-page diagram is laid out on the turned paper: one tile, lying whole on a
+                // landscape page of the job (Bounds lies inside the margins).
+                Assert.Single(arrLehed);
                 Assert.Equal(arrLehed.Count, kontroller.arrLehed.Count);
                 Assert.All(kontroller.arrLehed, p => Assert.True(p.Landscape && p.Bounds.Width + 2 * p.Bounds.X >= arrLehed[0].Width));
             }
