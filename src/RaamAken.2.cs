@@ -432,7 +432,8 @@ public partial class RaamAken : Form
                     tSeotud.m_bPersonaal == true
                 )
                 {
-                    var bmOset = new Bitmap(tFoto.TooFailiTee(this));
+                    Bitmap bmOset = null;
+                    try { bmOset = new Bitmap(tFoto.TooFailiTee(this)); } catch { }
                     if (bmOset != null)
                     {
                         // The tag area is turned into a pixel rectangle; an empty area is skipped
@@ -465,6 +466,8 @@ public partial class RaamAken : Form
 
                             bmPilt.Dispose();
                         }
+
+                        bmOset.Dispose();
                     }
                 }
             }
@@ -1101,7 +1104,7 @@ public partial class RaamAken : Form
             {
                 VärskendaPerekond(tVasak);
             }
-            else
+            else if (tParem != null)
             {
                 VärskendaPerekond(tParem);
             }
