@@ -543,28 +543,30 @@ namespace Sugupuu
                 if (fototuup == FOTOTÜÜP.FOTO) {
                     b = new Bitmap(strFail);
                     Size cSize = b.Size;
-                    // Anything wider than 567 or taller than 378 is scaled so the width becomes
-                    // 567, keeping the aspect ratio through a whole-number percentage. For
+                    // A landscape photo wider than 567 or taller than 378 is scaled down to fit
+                    // inside 567x378, keeping the aspect ratio through a whole-number percentage. For
                     // 1134x756, skaala = 56700 / 1134 = 50 and newH = 50 * 756 / 100 = 378.
-                    // Because skaala is truncated, 1000x800 gives skaala 56 and a height of 448
-                    // rather than 453.
-                    if (cSize.Width > 567 || cSize.Height > 378) {
-                        int skaala = 56700 / cSize.Width;
-                        int newW = 567;
+                    // Because skaala is truncated, 1000x500 gives skaala 56 and 560x280
+                    // rather than 567x283.
+                    if (cSize.Width >= cSize.Height && (cSize.Width > 567 || cSize.Height > 378)) {
+                        int skaala = Math.Min(56700 / cSize.Width, 37800 / cSize.Height);
+                        int newW = skaala * cSize.Width / 100;
                         int newH = skaala * cSize.Height / 100;
                         Bitmap b2 = new Bitmap(newW, newH);
                         Graphics g = Graphics.FromImage(b2);
                         g.DrawImage(b, new Rectangle(0, 0, newW, newH));
+                        b.Dispose();
                         b = b2;
                         g.Dispose();
                     }
-                    else if (cSize.Width > 378 || cSize.Height > 567) {
-                        int skaala = 56700 / cSize.Height;
-                        int newH = 567;
+                    else if (cSize.Width < cSize.Height && (cSize.Width > 378 || cSize.Height > 567)) {
+                        int skaala = Math.Min(56700 / cSize.Height, 37800 / cSize.Width);
+                        int newH = skaala * cSize.Height / 100;
                         int newW = skaala * cSize.Width / 100;
                         Bitmap b2 = new Bitmap(newW, newH);
                         Graphics g = Graphics.FromImage(b2);
                         g.DrawImage(b, new Rectangle(0, 0, newW, newH));
+                        b.Dispose();
                         b = b2;
                         g.Dispose();
                     }
@@ -609,6 +611,7 @@ namespace Sugupuu
                 if (fototuup == FOTOTÜÜP.FOTO) {
                     b.Save(cFoto.TooFailiTee(this));
                     cFoto.m_cFotoSuurus = b.Size;
+                    b.Dispose();
                     m_arrFOTO.Add(cFoto);
                 }
                 else {
@@ -644,6 +647,7 @@ namespace Sugupuu
                         // the stored image. A 567x378 photo gives the box (10,10)-(557,368).
                         Bitmap bitmap = new Bitmap(cFoto.TooFailiTee(this));
                         Size cSize = bitmap.Size;
+                        bitmap.Dispose();
                         cTSeotud.m_MÄRKRUUT.m_nX1 = 10;
                         cTSeotud.m_MÄRKRUUT.m_nX2 = cSize.Width - 10;
                         cTSeotud.m_MÄRKRUUT.m_nY1 = 10;
