@@ -511,7 +511,8 @@ namespace Sugupuu.dialoog
 
             Font cKiri = null;
             // The family combo lists only FontFamily.Families names, filled in the constructor.
-            FontFamily cKirikomplekt = new FontFamily(KirjastiilLiitboks.Text);
+            FontFamily cKirikomplekt = (KirjastiilLiitboks.SelectedIndex >= 0)
+                ? new FontFamily(KirjastiilLiitboks.Text) : FontFamily.GenericSansSerif;
 
             // The Font constructor throws when the family lacks the requested style. In that case
             // the preview drops to the family's default style at the same size.
