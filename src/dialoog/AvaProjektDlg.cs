@@ -65,14 +65,30 @@ namespace Sugupuu.dialoog
                 return;
             }
 
-            string[] arrAlaKaustad = Directory.GetDirectories(ProjektiKaustBoks.Text);
+            string[] arrAlaKaustad;
+            try
+            {
+                arrAlaKaustad = Directory.GetDirectories(ProjektiKaustBoks.Text);
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return;
+            }
 
             foreach (string strAlaKaust in arrAlaKaustad)
             {
                 string strInfoFail = strAlaKaust + @"\info.txt";
                 if (File.Exists(strInfoFail))
                 {
-                    string strSisu = File.ReadAllText(strInfoFail);
+                    string strSisu;
+                    try
+                    {
+                        strSisu = File.ReadAllText(strInfoFail);
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                        continue;
+                    }
                     string[] arrSisu = strSisu.Split('\n');
 
                     ProjektidLoand.Items.Add(arrSisu[0]);
