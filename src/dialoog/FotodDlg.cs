@@ -28,11 +28,24 @@ namespace Sugupuu.dialoog
 
             // Must follow InitializeComponent because it uses the picture boxes.
             SätiFoto();
+
+            Disposed += (s, e) =>
+            {
+                if (FotoBoks.Image != null)
+                {
+                    FotoBoks.Image.Dispose();
+                }
+            };
         }
 
         private void SätiFoto()
         {
+            Image vanaFoto = FotoBoks.Image;
             FotoBoks.Image = new Bitmap(m_arrFilinimi[m_nValitudFoto]);
+            if (vanaFoto != null)
+            {
+                vanaFoto.Dispose();
+            }
 
             // An arrow is hidden at its end, and with one photo both are. The click handlers still
             // check bounds.
