@@ -272,7 +272,7 @@ namespace Sugupuu.dialoog
         // time, so they sort after every past date.
         try { dtKuupäev = DateTime.Parse(strKuupäev); } catch { dtKuupäev = DateTime.Now; }
         SORTKUUPÄEV SORTKUUPÄEV;
-        SORTKUUPÄEV.m_nID = ES.m_nIsikID;
+        SORTKUUPÄEV.m_nID = i;
         SORTKUUPÄEV.dtKuupäev = dtKuupäev;
         aKuupäevad.Add(SORTKUUPÄEV);
       }
@@ -283,14 +283,14 @@ namespace Sugupuu.dialoog
       // copies, not the original objects.
       for (int i = 0; i < m_arrABISEADED.Count; i++) aABISEADED.Add(m_arrABISEADED[i].TooKoopia());
       m_arrABISEADED.Clear();
-      // Entries are matched back by person ID, and the first match wins.
+      // Entries are matched back by their position before sorting.
       for (int i = 0; i < aKuupäevad.Count; i++)
       {
-        int nIsikID = aKuupäevad[i].m_nID;
+        int nKoht = aKuupäevad[i].m_nID;
         for (int k = 0; k < aABISEADED.Count; k++)
         {
           ABISEADED ES = aABISEADED[k];
-          if (ES.m_nIsikID == nIsikID)
+          if (k == nKoht)
           {
             m_arrABISEADED.Add(ES);
             break;
