@@ -546,7 +546,15 @@ namespace Sugupuu.dialoog
 
             //fondi loomine
             Font cFont = null;
-            FontFamily cFontFamily = new FontFamily(KirjastiilLiitboks.Text);
+            FontFamily cFontFamily;
+            try
+            {
+                cFontFamily = new FontFamily(KirjastiilLiitboks.Text);
+            }
+            catch (ArgumentException)
+            {
+                cFontFamily = FontFamily.GenericSansSerif;
+            }
             // Some families lack a bold or italic face; in that case the preview uses the family's
             // default style.
             if (cFontFamily.IsStyleAvailable(nStyle))
@@ -1281,7 +1289,7 @@ namespace Sugupuu.dialoog
             FileStream cTo = null;
             try
             {
-                cFrom = new FileStream(oldPath, FileMode.Open);
+                cFrom = new FileStream(oldPath, FileMode.Open, FileAccess.Read);
                 cTo = new FileStream(newPath, FileMode.Create, FileAccess.ReadWrite);
 
                 byte[] bBuffer = new byte[32768];
