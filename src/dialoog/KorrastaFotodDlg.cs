@@ -202,7 +202,12 @@ namespace Sugupuu.dialoog {
 
                 if (Lisa) {
                     if (fc.m_FOTOTÜÜP == FOTOTÜÜP.FOTO) {
-                        Bitmap cBmp = new Bitmap(fc.TooFailiTee(m_cRaam));
+                        Bitmap cBmp = null;
+                        try {
+                            cBmp = new Bitmap(fc.TooFailiTee(m_cRaam));
+                        } catch (Exception) {
+                            cBmp = null;
+                        }
                         Size cSuurus = fc.TooFotoSuurus(m_cRaam);
 
                         if (cBmp != null) {
@@ -229,6 +234,7 @@ namespace Sugupuu.dialoog {
                                 m_KujutisteLoendSeotud.Images.Add(cNewBmp);
                                 cGraf.Dispose();
                             }
+                            cBmp.Dispose();
                         } else {
                             Bitmap cNewBmp = new Bitmap(16, 16);
                             m_KujutisteLoendSeotud.Images.Add(cNewBmp);
@@ -236,8 +242,18 @@ namespace Sugupuu.dialoog {
                     } else {
                         // Non-photo media show the icon the shell associates with the file, not a
                         // preview.
-                        Icon cIcon = Icon.ExtractAssociatedIcon(fc.TooFailiTee(m_cRaam));
-                        m_KujutisteLoendSeotud.Images.Add(cIcon.ToBitmap());
+                        Icon cIcon = null;
+                        try {
+                            cIcon = Icon.ExtractAssociatedIcon(fc.TooFailiTee(m_cRaam));
+                        } catch (Exception) {
+                            cIcon = null;
+                        }
+                        if (cIcon != null) {
+                            m_KujutisteLoendSeotud.Images.Add(cIcon.ToBitmap());
+                            cIcon.Dispose();
+                        } else {
+                            m_KujutisteLoendSeotud.Images.Add(new Bitmap(16, 16));
+                        }
                     }
                     // Added in the same branch as its thumbnail, so position i in this list is
                     // image index i in m_KujutisteLoendSeotud. KuvaLoendSeotud relies on this when
@@ -417,7 +433,12 @@ namespace Sugupuu.dialoog {
 
                 if (Lisa) {
                     if (cf.m_FOTOTÜÜP == FOTOTÜÜP.FOTO) {
-                        Bitmap cBmp = new Bitmap(cf.TooFailiTee(m_cRaam));
+                        Bitmap cBmp = null;
+                        try {
+                            cBmp = new Bitmap(cf.TooFailiTee(m_cRaam));
+                        } catch (Exception) {
+                            cBmp = null;
+                        }
                         Size cSuurus = cf.TooFotoSuurus(m_cRaam);
 
                         if (cBmp != null) {
@@ -438,13 +459,24 @@ namespace Sugupuu.dialoog {
                                 m_KujutisteLoendKõik.Images.Add(cNewBmp);
                                 cGraf.Dispose();
                             }
+                            cBmp.Dispose();
                         } else {
                             Bitmap cNewBmp = new Bitmap(16, 16);
                             m_KujutisteLoendKõik.Images.Add(cNewBmp);
                         }
                     } else {
-                        Icon cIcon = Icon.ExtractAssociatedIcon(cf.TooFailiTee(m_cRaam));
-                        m_KujutisteLoendKõik.Images.Add(cIcon.ToBitmap());
+                        Icon cIcon = null;
+                        try {
+                            cIcon = Icon.ExtractAssociatedIcon(cf.TooFailiTee(m_cRaam));
+                        } catch (Exception) {
+                            cIcon = null;
+                        }
+                        if (cIcon != null) {
+                            m_KujutisteLoendKõik.Images.Add(cIcon.ToBitmap());
+                            cIcon.Dispose();
+                        } else {
+                            m_KujutisteLoendKõik.Images.Add(new Bitmap(16, 16));
+                        }
                     }
                     // Added together with its thumbnail, so position i here matches image index i
                     // in m_KujutisteLoendKõik. KuvaLoendKõik depends on this pairing.
