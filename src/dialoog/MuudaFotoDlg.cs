@@ -87,8 +87,15 @@ namespace Sugupuu.dialoog
             else
             {
                 // Items that aren't photos show the icon Windows associates with the file.
-                Icon cIcon = System.Drawing.Icon.ExtractAssociatedIcon(m_REDIFOTO.TooFailiTee(m_cRaam));
-                m_bmFoto = cIcon.ToBitmap();
+                try
+                {
+                    Icon cIcon = System.Drawing.Icon.ExtractAssociatedIcon(m_REDIFOTO.TooFailiTee(m_cRaam));
+                    m_bmFoto = cIcon.ToBitmap();
+                }
+                catch
+                {
+                    m_bmFoto = null;
+                }
             }
             // The zoom is in percent of the image's own size, where 100 means one image pixel per
             // screen pixel.
@@ -146,17 +153,17 @@ namespace Sugupuu.dialoog
         {
             try
             {
-                if (m_cVertKerija.Value + e.Delta > m_cVertKerija.Maximum)
+                if (m_cVertKerija.Value - e.Delta > m_cVertKerija.Maximum)
                 {
                     m_cVertKerija.Value = m_cVertKerija.Maximum;
                 }
-                else if (m_cVertKerija.Value + e.Delta < 0)
+                else if (m_cVertKerija.Value - e.Delta < 0)
                 {
                     m_cVertKerija.Value = 0;
                 }
                 else
                 {
-                    m_cVertKerija.Value += e.Delta;
+                    m_cVertKerija.Value -= e.Delta;
                 }
                 VärskendaFotoPilt();
             }
