@@ -76,6 +76,7 @@ namespace Sugupuu.dialoog
             Nimed2SisaldabLiitBoks.SelectedIndex = m_cRaam.m_OTSINGKRIT.m_nNimiKrit2;
 
             FaktTingimusedLiitBoks.SelectedIndex = m_cRaam.m_OTSINGKRIT.m_nFaktLaienda;
+            VõimetusNupud();
 
             KuupäevLiitboks.SelectedIndex = m_cRaam.m_OTSINGKRIT.m_nFaktKuup;
             KohtLiitBoks.SelectedIndex = m_cRaam.m_OTSINGKRIT.m_nFaktKoht;
@@ -165,7 +166,7 @@ namespace Sugupuu.dialoog
         {
             // Only changes made while the combo has focus update the field states. Index changes
             // set from code in the constructor, the clear button or the restore button do not call
-            // VõimetusNupud.
+            // VõimetusNupud here; those callers call it themselves.
             if (FaktTingimusedLiitBoks.Focused == true)
             {
                 VõimetusNupud();
@@ -193,6 +194,8 @@ namespace Sugupuu.dialoog
             MärkmedVõrdubLiitBoks.SelectedIndex = 0; // includes
 
             FaktTüüpLiitBoks.SelectedIndex = 0; // all
+
+            VõimetusNupud();
         }
 
         private void OKNupp_Click(object sender, EventArgs e)
