@@ -74,17 +74,17 @@ namespace Sugupuu.dialoog
         {
             try
             {
-                if (m_cVertKerija.Value + e.Delta > m_cVertKerija.Maximum)
+                if (m_cVertKerija.Value - e.Delta > m_cVertKerija.Maximum)
                 {
                     m_cVertKerija.Value = m_cVertKerija.Maximum;
                 }
-                else if (m_cVertKerija.Value + e.Delta < 0)
+                else if (m_cVertKerija.Value - e.Delta < 0)
                 {
                     m_cVertKerija.Value = 0;
                 }
                 else
                 {
-                    m_cVertKerija.Value += e.Delta;
+                    m_cVertKerija.Value -= e.Delta;
                 }
                 VärskendaGraafika();
             }
