@@ -43,7 +43,7 @@ namespace Sugupuu.info
 		/// </summary>
 		private void MärkmedAken_MouseWheel(object sender, MouseEventArgs e)
 		{
-			int nUusVal = m_cVertKerija.Value + e.Delta / 4;
+			int nUusVal = m_cVertKerija.Value - e.Delta / 4;
 			if(nUusVal < m_cVertKerija.Minimum)
 			{
 				m_cVertKerija.Value = m_cVertKerija.Minimum;
@@ -84,7 +84,7 @@ namespace Sugupuu.info
 
 			int nPosY = -m_cVertKerija.Value;
 			string sTekst = m_ISIK.m_arrMÄRKMED[0].m_strMärkmed;
-			g.DrawString(sTekst, m_fKiri, SystemBrushes.WindowText, new Rectangle(0, nPosY, m_nTekstiLaius, sSuurus.Height));
+			g.DrawString(sTekst, m_fKiri, SystemBrushes.WindowText, new Rectangle(0, nPosY, m_nTekstiLaius, sSuurus.Height - nPosY));
 
 			g.ResetClip();
 		}
