@@ -36,7 +36,7 @@ namespace Sugupuu.info {
         void ÜldineAken_MouseWheel(object sender, MouseEventArgs e) {
             // One wheel notch reports a Delta of 120, so the offset changes by 30 pixels, the same
             // as LargeChange.
-            int nV22rtus = m_cVertKerija.Value + e.Delta / 4;
+            int nV22rtus = m_cVertKerija.Value - e.Delta / 4;
             // The result is clamped because setting Value outside Minimum..Maximum throws
             // ArgumentOutOfRangeException.
             if (nV22rtus < m_cVertKerija.Minimum) {
