@@ -64,11 +64,12 @@ namespace Sugupuu.juhtija
         }
 
         /// <summary>
-        /// m_ISIK is not cleared here; if a person was set earlier, the button edits the person's
-        /// fact instead.
+        /// m_ISIK is cleared here, so the button edits the family's fact even if a person was set
+        /// earlier.
         /// </summary>
         public void SätiÜksused(ref PEREKOND perekond, string strFaktTüüp, RaamAken raam)
         {
+            m_ISIK = null;
             m_PEREKOND = perekond;
             m_strFaktTüüp = strFaktTüüp;
             m_cRaam = raam;
