@@ -58,9 +58,9 @@ namespace Sugupuu.objektid {
       Font font = null;
       FontFamily fontfamily = new FontFamily( m_strKirjatüüp );
       if(fontfamily.IsStyleAvailable( style ))
-        font = new Font( fontfamily ,m_nKirjasuurus / fSuum / 100f ,style );
+        font = new Font( fontfamily ,m_nKirjasuurus * fSuum / 100f ,style );
       else
-        font = new Font( fontfamily ,m_nKirjasuurus / fSuum / 100f );
+        font = new Font( fontfamily ,m_nKirjasuurus * fSuum / 100f );
       return font;
     }
     public string TooSone() {
