@@ -501,12 +501,14 @@ namespace Sugupuu.objektid
             FileStream fs1 = null;
             try
             {
-                // The stream is closed in finally even though the Bitmap was created from it. GDI+
-                // may need the stream to stay open for the bitmap's lifetime, so if image data is
-                // lost after this returns, check this first.
+                // The stream is closed in finally, so the Bitmap read from it is copied first and
+                // the returned copy does not need the stream.
                 fs1 = new FileStream(fileName, FileMode.Open);
-                var bit = new Bitmap(fs1);
-                return bit;
+                using (var bitAlgne = new Bitmap(fs1))
+                {
+                    var bit = new Bitmap(bitAlgne);
+                    return bit;
+                }
             }
             catch (Exception ex)
             {
