@@ -83,6 +83,7 @@ namespace Sugupuu.sisuaken.aruanne
             int[] arrVeerud = new int[] { nFotoRaam, nIsikLaius, nFotoLaius };
 
             m_arrLOIK.Clear();
+            m_arrMARKMEDISIK.Clear();
 
             // FAMILY Page
             LOIK uusLoik = new LOIK();
@@ -601,13 +602,19 @@ namespace Sugupuu.sisuaken.aruanne
                     ISIK viIsik = m_cRaam.TooIsik(viVanemad.m_ideVasak);
                     // The left parent is visited before the right. Within a generation, the
                     // listing follows this depth-first order.
-                    LisaEsivanem(viIsik, nUusGeneratsioon);
+                    if (viIsik != null)
+                    {
+                        LisaEsivanem(viIsik, nUusGeneratsioon);
+                    }
                 }
 
                 if (!viVanemad.m_ideParem.OnPuudub())
                 {
                     ISIK viIsik = m_cRaam.TooIsik(viVanemad.m_ideParem);
-                    LisaEsivanem(viIsik, nUusGeneratsioon);
+                    if (viIsik != null)
+                    {
+                        LisaEsivanem(viIsik, nUusGeneratsioon);
+                    }
                 }
             }
         }
@@ -619,6 +626,7 @@ namespace Sugupuu.sisuaken.aruanne
             ISIK viIsik = m_cRaam.TooIsik(m_cRaam.m_ideValitud);
 
             m_arrARUANNEISIK.Clear();
+            m_arrMARKMEDISIK.Clear();
             LisaEsivanem(viIsik, 0);
 
             // leia suurim genratsioon
@@ -814,7 +822,7 @@ namespace Sugupuu.sisuaken.aruanne
                                 LisaTab(uusLoik, new KIRI(cVal.m_FONTTekst), 24);
                                 LisaTekst(uusLoik, new KIRI(m_ARUANNEVALIKUD.m_FONTTekst), "Father: ");
                                 ISIK viIsikIsa = m_cRaam.TooIsik(uusVanemad.m_ideVasak);
-                                strNimi = TooIsikLoendur(viIsikIsa) + ". ";
+                                strNimi = viIsikIsa != null ? TooIsikLoendur(viIsikIsa) + ". " : "";
                                 LisaTekst(uusLoik, new KIRI(m_ARUANNEVALIKUD.m_FONTTekst), strNimi);
                                 LisaIsikuNimi(uusLoik, viIsikIsa);
                                 LisaEnter(uusLoik, new KIRI(m_ARUANNEVALIKUD.m_FONTTekst));
@@ -833,7 +841,7 @@ namespace Sugupuu.sisuaken.aruanne
                                 LisaTab(uusLoik, new KIRI(cVal.m_FONTTekst), 24);
                                 LisaTekst(uusLoik, new KIRI(m_ARUANNEVALIKUD.m_FONTTekst), "Mother: ");
                                 ISIK viIsikEma = m_cRaam.TooIsik(uusVanemad.m_ideParem);
-                                strNimi = TooIsikLoendur(viIsikEma) + ". ";
+                                strNimi = viIsikEma != null ? TooIsikLoendur(viIsikEma) + ". " : "";
                                 LisaTekst(uusLoik, new KIRI(m_ARUANNEVALIKUD.m_FONTTekst), strNimi);
                                 LisaIsikuNimi(uusLoik, viIsikEma);
                                 LisaEnter(uusLoik, new KIRI(m_ARUANNEVALIKUD.m_FONTTekst));
@@ -909,7 +917,10 @@ namespace Sugupuu.sisuaken.aruanne
 
                 // Children come right after their parent in m_arrARUANNEISIK. The later regrouping
                 // by generation keeps that relative order.
-                LisaJareltulijad(viLaps, nUusGeneratsioon);
+                if (viLaps != null)
+                {
+                    LisaJareltulijad(viLaps, nUusGeneratsioon);
+                }
             }
         }
 
@@ -919,6 +930,8 @@ namespace Sugupuu.sisuaken.aruanne
             ISIK viIsik = m_cRaam.TooIsik(m_cRaam.m_ideValitud);
 
             m_arrARUANNEISIK.Clear();
+            m_arrMARKMEDISIK.Clear();
+            m_arrABIKAASAMARKMEDISIK.Clear();
             LisaJareltulijad(viIsik, 0);
 
             // leia suurim genratsioon
@@ -1306,7 +1319,7 @@ namespace Sugupuu.sisuaken.aruanne
                                     // is true, and only daughters when it is false. The printing
                                     // loop below repeats this test, so both must change together.
                                     if (cVal.m_bNäitaÜhteSugu == false ||
-                                        ((cVal.m_bNäitaMeesLiini == false || viLaps.m_SUGU == SUGU.MEES) && (cVal.m_bNäitaMeesLiini == true || viLaps.m_SUGU == SUGU.NAINE))
+                                        (viLaps != null && (cVal.m_bNäitaMeesLiini == false || viLaps.m_SUGU == SUGU.MEES) && (cVal.m_bNäitaMeesLiini == true || viLaps.m_SUGU == SUGU.NAINE))
                                         )
                                     {
                                         nUusFaktiCount3++;
@@ -1335,7 +1348,7 @@ namespace Sugupuu.sisuaken.aruanne
                                         // A filtered-out child is nulled so the print step skips
                                         // it. The count above decides whether the heading appears
                                         // at all.
-                                        if (cVal.m_bNäitaÜhteSugu)
+                                        if (cVal.m_bNäitaÜhteSugu && viLaps != null)
                                         {
                                             if (cVal.m_bNäitaMeesLiini && viLaps.m_SUGU != SUGU.MEES)
                                             {
@@ -1445,6 +1458,7 @@ namespace Sugupuu.sisuaken.aruanne
             PEREKOND viPerekond = m_cRaam.TooAinultPerekond(viIsik, viAbikaasa);
 
             m_arrLOIK.Clear();
+            m_arrAJASKAALAUKSUS.Clear();
 
             // Ajaskaala algus
 
