@@ -86,22 +86,22 @@ namespace Sugupuu.sisuaken.aruanne
 		{
 			try
 			{
-				// Wheel delta is added straight to the scroll value, so one notch (usually 120)
+				// Wheel delta is subtracted straight from the scroll value, so one notch (usually 120)
 				// moves 120 pixels; the result is clamped to 0..Maximum because setting Value
 				// outside that range throws.
-				if (this.m_cVertKerija.Value + e.Delta > m_cVertKerija.Maximum)
+				if (this.m_cVertKerija.Value - e.Delta > m_cVertKerija.Maximum)
 				{
 					this.m_cVertKerija.Value = this.m_cVertKerija.Maximum;
 				}
 				else
 				{
-					if (this.m_cVertKerija.Value + e.Delta < 0)
+					if (this.m_cVertKerija.Value - e.Delta < 0)
 					{
 						this.m_cVertKerija.Value = 0;
 					}
 					else
 					{
-						this.m_cVertKerija.Value = this.m_cVertKerija.Value + e.Delta;
+						this.m_cVertKerija.Value = this.m_cVertKerija.Value - e.Delta;
 					}
 				}
 
