@@ -99,7 +99,7 @@ namespace Sugupuu.sisuaken.aruanne
         }
 
         /// <summary>
-        /// Copies the selection, including both ends. A range made only of pictures is copied as an
+        /// Copies the selection, from the smaller cursor up to but not including the larger one. A range made only of pictures is copied as an
         /// image; since each pass clears the clipboard, only the last picture is kept. Otherwise
         /// text, line breaks and tabs are copied as text, and an empty result leaves the clipboard
         /// alone.
@@ -112,7 +112,7 @@ namespace Sugupuu.sisuaken.aruanne
 
             // Vaata kas kõik pildid
             bool bKõik = true;
-            for (int i = nKursor1; i <= nKursor2; i++)
+            for (int i = nKursor1; i < nKursor2; i++)
             {
                 if (m_RuududObjekt.m_arrELEMENTRUUT[i].m_ELEMENT.m_ELTÜÜP != ELTÜÜP.PILT) bKõik = false;
             }
@@ -120,7 +120,7 @@ namespace Sugupuu.sisuaken.aruanne
             // Kui kõik pildid, kopeeri
             if (bKõik)
             {
-                for (int i = nKursor1; i <= nKursor2; i++)
+                for (int i = nKursor1; i < nKursor2; i++)
                 {
                     ELEMENT cELEMENT = m_RuududObjekt.m_arrELEMENTRUUT[i].m_ELEMENT;
 
@@ -136,7 +136,7 @@ namespace Sugupuu.sisuaken.aruanne
             {
                 string sSisu = "";
 
-                for (int i = nKursor1; i <= nKursor2; i++)
+                for (int i = nKursor1; i < nKursor2; i++)
                 {
                     ELEMENT cELEMENT = m_RuududObjekt.m_arrELEMENTRUUT[i].m_ELEMENT;
 
@@ -212,6 +212,9 @@ namespace Sugupuu.sisuaken.aruanne
         /// </summary>
         public void VarskendaAruanne(ARUANNEVALIKUD AruanneValikud, int nSuum)
         {
+            // With no selected person the report is left as it was.
+            if (m_cRaam.TooIsik(m_cRaam.m_ideValitud) == null) return;
+
             // Set variables
             m_ARUANNEVALIKUD = AruanneValikud;
             m_nSuum = nSuum;
@@ -223,9 +226,6 @@ namespace Sugupuu.sisuaken.aruanne
 
             // Kui aruanne
             var nAruannetüüp = m_cRaam.m_ARUANDETÜÜP;
-            // With no selected person the report is left as it was, but the paragraph and row
-            // lists have already been emptied above.
-            if (m_cRaam.TooIsik(m_cRaam.m_ideValitud) == null) return;
 
             m_nKursor = 0;
             m_nShiftKursor = 0;
