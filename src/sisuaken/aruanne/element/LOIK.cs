@@ -161,9 +161,8 @@ namespace Sugupuu.sisuaken.aruanne.element
                     }
                 }
 
-              // nTaan is already in nSummaLaius, so here it counts twice and lines break earlier
-              // than the plain width sum suggests.
-              if(nSummaLaius + nJärgnevLaius + nTaan>nSisuLaius)
+              // nTaan is already in nSummaLaius, so it is not added again here.
+              if(nSummaLaius + nJärgnevLaius>nSisuLaius)
                 {
                   JoondaRida(nRidaAlgus,i,nSisuLaius,arrUUSRIDA);
                   nRidaAlgus = i+1;
