@@ -180,8 +180,9 @@ namespace Sugupuu.sisuaken.aruanne.element
                   // Lower ascent is pushed down so every element on the line sits on one baseline.
                   System.Drawing.Point ptPos = new System.Drawing.Point(cPos.X,cPos.Y + (RIDA.m_nTõus - ELEMENT.m_nTõus));
                   string strTekst = (ELEMENT as ELMÄRK).m_strTekst;
-                  g.DrawString(strTekst,ELEMENTFont,new System.Drawing.SolidBrush(
-                  System.Drawing.ColorTranslator.FromHtml(ELEMENTKIRI.m_strKirjavärv)),ptPos,cStringFormat);
+                  using(System.Drawing.SolidBrush cPintsel = new System.Drawing.SolidBrush(
+                  System.Drawing.ColorTranslator.FromHtml(ELEMENTKIRI.m_strKirjavärv)))
+                    g.DrawString(strTekst,ELEMENTFont,cPintsel,ptPos,cStringFormat);
                 }
               else if(ELEMENT.m_ELTÜÜP==ELTÜÜP.PILT)
                 {
