@@ -1132,10 +1132,9 @@ namespace Sugupuu.sisuaken.joonis
                             s.Width = (100 * s.Width / n2);
                             s.Height = (100 * s.Height / n2);
                         }
-                        // The centring offset uses the scaled size in s, but the destination
-                        // rectangle is bmp.Width by bmp.Height, so the image is drawn at its own
-                        // pixel size.
-                        g.DrawImage(bmp, new Rectangle(ped.Left + (ped.Width - s.Width) / 2, ped.Top + (ped.Height - s.Height) / 2, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, ia);
+                        // The centring offset and the destination rectangle both use the scaled
+                        // size in s.
+                        g.DrawImage(bmp, new Rectangle(ped.Left + (ped.Width - s.Width) / 2, ped.Top + (ped.Height - s.Height) / 2, s.Width, s.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, ia);
                     }
                     else if (Valikud.m_nTagaKujutisMahuta == 1)
                     {
@@ -1705,8 +1704,8 @@ namespace Sugupuu.sisuaken.joonis
 
         private void LisaEsivanemadKaardidMaksArv(ISIK PeaIsik, int nUusRida, KAARTJOONIS LapsKaart, POOL KaartPool)
         {
-            // The ID check stops the test pass from visiting an ancestor twice, which also
-            // prevents endless recursion through cyclic parent links.
+            // The ID check stops the test pass from visiting an ancestor already on the current
+            // line, which prevents endless recursion through cyclic parent links.
             if (PeaIsik != null)
             {
                 if (m_arrLisatudTestIsik.Contains(PeaIsik.m_IDE.m_nID))
@@ -1759,6 +1758,7 @@ namespace Sugupuu.sisuaken.joonis
                         LisaEsivanemadKaardidMaksArv(VanemParemIsik, nRea, UnnamedKaardid, POOL.PAREMAL);
                     }
                 }
+                m_arrLisatudTestIsik.Remove(PeaIsik.m_IDE.m_nID);
             }
         }
 
