@@ -80,15 +80,17 @@ namespace Sugupuu.sisuaken.joonis
         {
             try
             {
-                // Wheel Delta is added straight to Value, so one notch (usually 120) moves 120
-                // pixels. Clamping to 0..Maximum avoids the ArgumentOutOfRangeException the scroll
-                // bar throws for out-of-range values.
-                if (m_cVertKerija.Value + e.Delta > m_cVertKerija.Maximum)
-                    m_cVertKerija.Value = m_cVertKerija.Maximum;
-                else if (m_cVertKerija.Value + e.Delta < 0)
+                // A positive wheel Delta means scrolling up, so it is subtracted straight from
+                // Value; one notch (usually 120) moves 120 pixels. Clamping to 0..the reachable
+                // limit (Maximum - LargeChange + 1) avoids the ArgumentOutOfRangeException the
+                // scroll bar throws for out-of-range values.
+                var nRaja = System.Math.Max(0, m_cVertKerija.Maximum - m_cVertKerija.LargeChange + 1);
+                if (m_cVertKerija.Value - e.Delta > nRaja)
+                    m_cVertKerija.Value = nRaja;
+                else if (m_cVertKerija.Value - e.Delta < 0)
                     m_cVertKerija.Value = 0;
                 else
-                    m_cVertKerija.Value += e.Delta;
+                    m_cVertKerija.Value -= e.Delta;
 
                 VärskendaGraafika();
             }
@@ -268,6 +270,7 @@ namespace Sugupuu.sisuaken.joonis
             if (cJoonisSuurus.Width <= 0 || cJoonisSuurus.Height <= 0)
                 return;
 
+            m_bmJOONIS.Dispose();
             m_bmJOONIS = new Bitmap(cJoonisSuurus.Width, cJoonisSuurus.Height);
 
             var cGraafikaBmp = Graphics.FromImage(m_bmJOONIS);
@@ -334,6 +337,9 @@ namespace Sugupuu.sisuaken.joonis
         /// </summary>
         private void VärskendaGraafika()
         {
+            if (m_cVaade.Width <= 0 || m_cVaade.Height <= 0)
+                return;
+
             var cGraafika = m_cVaade.CreateGraphics();
             var cBMPSuurus = m_bmJOONIS.Size;
 
@@ -362,6 +368,10 @@ namespace Sugupuu.sisuaken.joonis
                 GraphicsUnit.Pixel);
 
             cGraafika.DrawImage(cBuffer, new Point(0, 0));
+
+            cBufferGraafika.Dispose();
+            cBuffer.Dispose();
+            cGraafika.Dispose();
         }
 
         /// <summary>
