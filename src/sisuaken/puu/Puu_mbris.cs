@@ -99,19 +99,19 @@ namespace Sugupuu.sisuaken.puu
         }
         private void PuuÜmbris_MouseWheel(object sender, MouseEventArgs e)
         {
-            // Clamps the wheel step to 0..Maximum. Positive Delta adds to Value, so wheel
-            // direction maps directly onto the offset.
-            if (this.m_cVertKerija.Value + e.Delta > this.m_cVertKerija.Maximum)
+            // Clamps the wheel step to 0..Maximum. Positive Delta (wheel forward) is subtracted
+            // from Value, so the view scrolls up.
+            if (this.m_cVertKerija.Value - e.Delta > this.m_cVertKerija.Maximum)
             {
                 this.m_cVertKerija.Value = this.m_cVertKerija.Maximum;
             }
-            else if (this.m_cVertKerija.Value + e.Delta < 0)
+            else if (this.m_cVertKerija.Value - e.Delta < 0)
             {
                 this.m_cVertKerija.Value = 0;
             }
             else
             {
-                this.m_cVertKerija.Value += e.Delta;
+                this.m_cVertKerija.Value -= e.Delta;
             }
         }
         private void PuuÜmbris_KeyDown(object sender, KeyEventArgs e)
@@ -341,6 +341,10 @@ namespace Sugupuu.sisuaken.puu
             PuuAken puuAken = this.Parent as PuuAken;
 
             Size cSuurus = m_cPuuVaade.ClientSize;
+
+            foreach (PuuKaart kVana in this.m_arrKAART) { kVana.Dispose(); }
+            foreach (PuuKaart kVana in this.m_arrLISATUDLAPSKAART) { kVana.Dispose(); }
+            foreach (SormusNupp nVana in this.m_arrSORMUSNUPP) { nVana.Dispose(); }
 
             this.m_arrKAART.Clear();
             this.m_arrLISATUDLAPSKAART.Clear();
