@@ -57,9 +57,9 @@ public partial class RaamAken : Form
             ISIK isParem = (Isik.TooVanemad().m_ideVasak.OnPuudub() ? null : TooIsik(Isik.TooVanemad().m_ideVasak));
             ISIK isVasak = (Isik.TooVanemad().m_ideParem.OnPuudub() ? null : TooIsik(Isik.TooVanemad().m_ideParem));
             // The redraw centres on the right parent when there is one and falls back to the left
-            // parent. If both are missing, VärskendaPerekond gets null.
+            // parent. If both are missing, the view stays where it is.
             if (isVasak != null) VärskendaPerekond(isVasak);
-            else VärskendaPerekond(isParem);
+            else if (isParem != null) VärskendaPerekond(isParem);
 
             // The save calls come after every relation has been set. SALVESTAisik and SALVESTApere
             // can receive null here, because either parent or the parents' family may be missing.
@@ -118,7 +118,7 @@ public partial class RaamAken : Form
                 // Unlike LisaÕde, the redraw here prefers the variable isParem, which holds the
                 // left parent.
                 if (isParem != null) VärskendaPerekond(isParem);
-                else VärskendaPerekond(isVasak);
+                else if (isVasak != null) VärskendaPerekond(isVasak);
 
                 SALVESTAisik(Isik);
                 SALVESTApere(perekond);
