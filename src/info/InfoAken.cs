@@ -45,7 +45,7 @@ namespace Sugupuu.info
 		/// </summary>
 		private void InfoAken_MouseWheel(object sender, MouseEventArgs e)
 		{
-			int nUusVal = m_cVertKerija.Value + e.Delta / 4;
+			int nUusVal = m_cVertKerija.Value - e.Delta / 4;
 			if (nUusVal < m_cVertKerija.Minimum)
 			{
 				m_cVertKerija.Value = m_cVertKerija.Minimum;
