@@ -290,7 +290,9 @@ namespace Sugupuu.suguaken
       }
       catch
       {
-        cPilt = Icon.ExtractAssociatedIcon(cFoto.TooFailiTee(m_cRaam)).ToBitmap();
+        // A missing file gets a blank picture, as in KorrastaFotodDlg.
+        try { cPilt = Icon.ExtractAssociatedIcon(cFoto.TooFailiTee(m_cRaam)).ToBitmap(); }
+        catch { cPilt = new Bitmap(16, 16); }
       }
       int nSuurem = Math.Max(cPilt.Width, cPilt.Height);
       int nLaius = Math.Max(1, nSuurus * cPilt.Width / nSuurem);
