@@ -116,6 +116,21 @@ namespace Sugupuu.Tests
             Assert.NotNull(raam.m_arrISIK.Single(i => i.m_IDE.m_nID == isik.m_IDE.m_nID).m_bmFoto);
         }
 
+        /// <summary>A tall portrait shrinks to fit 378x567; a landscape already within 567x378 keeps its size.</summary>
+        [Fact]
+        public void FotoKahandatakseMahtumaJaVäiksemJääbSamaks()
+        {
+            var (raam, _, aken, _, _) = ProjektFotoga();
+            var menüü = Abi.Väli<ContextMenuStrip>(aken, "m_cLisaMenüü");
+            foreach (var suurus in new[] { new Size(400, 900), new Size(500, 300) })
+            {
+                string png = Path.Combine(raam.m_strProjektiKaust, suurus.Width + ".png");
+                using (var bm = new Bitmap(suurus.Width, suurus.Height)) bm.Save(png);
+                LisaFoto(() => menüü.Items[0].PerformClick(), png);
+            }
+            Assert.Equal(new[] { new Size(252, 567), new Size(500, 300) }, raam.m_arrFOTO.Skip(1).Select(f => f.m_cFotoSuurus));
+        }
+
         [Fact]
         public void DokumentKopeeritakseFOTODKaustaOmaNimegaJaPealkirjaksNimi()
         {
