@@ -59,5 +59,29 @@ namespace Sugupuu.Tests
             liit.SelectedIndex = 0;
             Assert.Equal(2, loend.Items.Count);
         }
+
+        /// <summary>Clear returns the fact mode to "meets the conditions" and enables its fields again.</summary>
+        [Fact]
+        public void OtsinguPuhastusLubabFaktiVäljad()
+        {
+            var raam = Abi.Raam();
+            Abi.UusProjekt(raam);
+            bool bEnne = true, bPärast = false;
+            var nähtud = Abi.Vasta<OtsiInimesiDlg>(d =>
+            {
+                var liit = Abi.Väli<ComboBox>(d, "FaktTingimusedLiitBoks");
+                liit.Focus();
+                liit.SelectedIndex = 1;
+                bEnne = Abi.Väli<ComboBox>(d, "KuupäevLiitboks").Enabled;
+                Abi.Väli<Button>(d, "PuhastaNupp").Focus();
+                Abi.Klõpsa(d, "PuhastaNupp");
+                bPärast = Abi.Väli<ComboBox>(d, "KuupäevLiitboks").Enabled;
+                Abi.Klõpsa(d, "LoobuNupp");
+            });
+            raam.m_cTegevusedPaneel.m_cInimesedPaneel.OtsiInimesi();
+            Assert.True(nähtud());
+            Assert.False(bEnne);
+            Assert.True(bPärast);
+        }
     }
 }
