@@ -234,6 +234,20 @@ namespace Sugupuu.Tests
             Assert.Null(Trüki(raam.m_PrindiDokument));
         }
 
+        /// <summary>Copy takes the highlighted characters, from the smaller cursor up to the larger one.</summary>
+        [Fact]
+        public void AruandeKoopiaVõtabEsiletõstetudMärgid()
+        {
+            var raam = Projekt();
+            Abi.Kutsu(raam, "AruPereÜksus_Click", null, EventArgs.Empty);
+            var aken = Abi.Väli<object>(raam.m_cTegevusedPaneel.m_cSugupuuPaneel, "m_cAruannedAken");
+            var vaade = Abi.Väli<sisuaken.aruanne.AruanneVaade>(Abi.Väli<object>(aken, "m_cAruanneÜmbris"), "m_cVaade");
+            vaade.m_nKursor = 6;
+            vaade.m_nShiftKursor = 0;
+            Abi.Kutsu(vaade, "KopeeriÜksus_Click", null, EventArgs.Empty);
+            Assert.Equal("Family", Clipboard.GetText());
+        }
+
         [Fact]
         public void EelvaadePealeTrukkiKasutabOmaKontrollerit()
         {
