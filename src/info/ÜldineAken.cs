@@ -36,15 +36,15 @@ namespace Sugupuu.info {
         void ÜldineAken_MouseWheel(object sender, MouseEventArgs e) {
             // One wheel notch reports a Delta of 120, so the offset changes by 30 pixels, the same
             // as LargeChange.
-            int nV22rtus = m_cVertKerija.Value - e.Delta / 4;
+            int nVäärtus = m_cVertKerija.Value - e.Delta / 4;
             // The result is clamped because setting Value outside Minimum..Maximum throws
             // ArgumentOutOfRangeException.
-            if (nV22rtus < m_cVertKerija.Minimum) {
+            if (nVäärtus < m_cVertKerija.Minimum) {
                 m_cVertKerija.Value = m_cVertKerija.Minimum;
-            } else if (nV22rtus > m_cVertKerija.Maximum) {
+            } else if (nVäärtus > m_cVertKerija.Maximum) {
                 m_cVertKerija.Value = m_cVertKerija.Maximum;
             } else {
-                m_cVertKerija.Value = nV22rtus;
+                m_cVertKerija.Value = nVäärtus;
             }
             Invalidate();
             ((HandledMouseEventArgs)e).Handled = true;
@@ -75,14 +75,14 @@ namespace Sugupuu.info {
             int nY = -m_cVertKerija.Value;
             string strElu;
             SizeF s2 = new Size();
-            List<String> lstFaktT88bid = new List<string>();
-            lstFaktT88bid.Add(new FTÄHENDUSED().SÜND);
-            lstFaktT88bid.Add(new FTÄHENDUSED().SURM);
-            lstFaktT88bid.Add(new FTÄHENDUSED().MAETUD);
+            List<String> lstFaktTüübid = new List<string>();
+            lstFaktTüübid.Add(new FTÄHENDUSED().SÜND);
+            lstFaktTüübid.Add(new FTÄHENDUSED().SURM);
+            lstFaktTüübid.Add(new FTÄHENDUSED().MAETUD);
             // Birth, death and burial are shown in that fixed order, and a fact the person lacks
             // takes no rows.
-            for (int nFaktT88p = 0; nFaktT88p < lstFaktT88bid.Count; nFaktT88p++) {
-                FAKT cFakt = m_ISIK.TooFakt(lstFaktT88bid[nFaktT88p]);
+            for (int nFaktTüüp = 0; nFaktTüüp < lstFaktTüübid.Count; nFaktTüüp++) {
+                FAKT cFakt = m_ISIK.TooFakt(lstFaktTüübid[nFaktTüüp]);
                 if (cFakt != null) {
                     strElu = cFakt.m_strTüüp;
                     g.DrawString(strElu + ":", m_fKiri, SystemBrushes.WindowText, new Point(0, nY));
@@ -234,12 +234,12 @@ namespace Sugupuu.info {
             Bitmap b = new Bitmap(1, 1);
             Graphics g = Graphics.FromImage(b);
 
-            List<String> lstFaktT88bid = new List<string>();
-            lstFaktT88bid.Add(new FTÄHENDUSED().SÜND);
-            lstFaktT88bid.Add(new FTÄHENDUSED().SURM);
-            lstFaktT88bid.Add(new FTÄHENDUSED().MAETUD);
-            for (int nFaktT88p = 0; nFaktT88p < lstFaktT88bid.Count; nFaktT88p++) {
-                FAKT cFakt = m_ISIK.TooFakt(lstFaktT88bid[nFaktT88p]);
+            List<String> lstFaktTüübid = new List<string>();
+            lstFaktTüübid.Add(new FTÄHENDUSED().SÜND);
+            lstFaktTüübid.Add(new FTÄHENDUSED().SURM);
+            lstFaktTüübid.Add(new FTÄHENDUSED().MAETUD);
+            for (int nFaktTüüp = 0; nFaktTüüp < lstFaktTüübid.Count; nFaktTüüp++) {
+                FAKT cFakt = m_ISIK.TooFakt(lstFaktTüübid[nFaktTüüp]);
                 if (cFakt != null) {
                     strElu = cFakt.m_strTüüp;
                     s = g.MeasureString(strElu, m_fKiri, m_nTekstiLaius);
