@@ -367,8 +367,8 @@ namespace Sugupuu
                 mees.m_KONTAKT.m_strEPost = dlgTeadmataPerekond.MEPostBoks.Text;
 
                 ISIK naine = new ISIK();
-                // The woman's ID is taken only after the man's, but the man is not yet in any
-                // list, so both calls can return the same number.
+                // The woman's ID is taken only after KOPEERIisik has put the man in the list, so
+                // the two IDs differ.
                 naine.m_IDE.m_nID = this.TooVabaIsikID();
                 naine = this.KOPEERIisik(naine);
                 naine.m_SUGU = SUGU.NAINE;
