@@ -99,10 +99,10 @@ namespace Sugupuu.sisuaken.aruanne
         }
 
         /// <summary>
-        /// Copies the selection, from the smaller cursor up to but not including the larger one. A range made only of pictures is copied as an
-        /// image; since each pass clears the clipboard, only the last picture is kept. Otherwise
-        /// text, line breaks and tabs are copied as text, and an empty result leaves the clipboard
-        /// alone.
+        /// Copies the selection, from the smaller cursor up to but not including the larger one, as
+        /// it is highlighted. A range made only of pictures is copied as an image; since each pass
+        /// clears the clipboard, only the last picture is kept. Otherwise text, line breaks and
+        /// tabs are copied as text, and an empty result leaves the clipboard alone.
         /// </summary>
         private void KopeeriÜksus_Click(object sender, EventArgs e)
         {
