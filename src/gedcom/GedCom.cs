@@ -176,9 +176,9 @@ namespace Sugupuu.gedcom
 
                 if (iCharStartIndex != -1 && iCharStartIndex < allText.Length)
                 {
-                    // Only CRLF line ends are searched here; with bare LF endings no character set
-                    // is found and ASCII stays in use.
-                    int iCharEndIndex = allText.IndexOf("\r\n", iCharStartIndex);
+                    // The value ends at the LF; a CR before it is trimmed, so both LF and CRLF
+                    // files are read.
+                    int iCharEndIndex = allText.IndexOf("\n", iCharStartIndex);
                     if (iCharEndIndex != -1)
                     {
                         string characterSet = allText.Substring(iCharStartIndex, iCharEndIndex - iCharStartIndex).Trim(new char[] { ' ', '\r', '\n' }).ToUpper();
@@ -387,9 +387,9 @@ namespace Sugupuu.gedcom
                     {
                         //Lisab täiendava info inimesele
                         String strTemp = TooVaartus(strRida, "NOTE");
-                        // A note is replaced, not appended, so a CONT line under NOTE overwrites
-                        // the first line of the note.
-                        ged.m_arrMÄRKMED[0].m_strMärkmed = strTemp;
+                        // A CONT line under NOTE adds a new line to the note.
+                        String strMärkmed = ged.m_arrMÄRKMED[0].m_strMärkmed;
+                        ged.m_arrMÄRKMED[0].m_strMärkmed = strMärkmed == "" ? strTemp : strMärkmed + "\r\n" + strTemp;
                     }
                 }
                 //Kui rida on NPFX
@@ -969,7 +969,8 @@ namespace Sugupuu.gedcom
 
                 if (isik.m_arrMÄRKMED[0].m_strMärkmed != "")
                 {
-                    strFail += ("1 NOTE " + isik.m_arrMÄRKMED[0].m_strMärkmed);
+                    // Each further line of the note goes on a CONT line.
+                    strFail += ("1 NOTE " + isik.m_arrMÄRKMED[0].m_strMärkmed.Replace("\r\n", "\n").Replace("\n", "\r\n2 CONT "));
                     strFail += "\r\n";
                 }
 

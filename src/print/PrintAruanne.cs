@@ -54,16 +54,16 @@ namespace Sugupuu.print
             m_nSuum = nSuum;
             m_cFotoSuurus = m_cRaam.TooFotoSuurus(60);
 
+            // Leiame aktiivse isiku
+            ARUANDETÜÜP nAruandeTüüp = m_cRaam.m_ARUANDETÜÜP;
+            // With no selected person the method returns before the rows, the page size and the
+            // page rows are rebuilt, so the previous pages stay in place.
+            ISIK cIsik = m_cRaam.TooIsik(m_cRaam.m_ideValitud);
+            if (cIsik == null) { return; }
+
             // Tühjendame aruande objektid
             m_arrLOIK.Clear();
             m_arrRIDA.Clear();
-
-            // Leiame aktiivse isiku
-            ARUANDETÜÜP nAruandeTüüp = m_cRaam.m_ARUANDETÜÜP;
-            // With no selected person the method returns before the page size and page rows are
-            // rebuilt, so the previous pages stay in place.
-            ISIK cIsik = m_cRaam.TooIsik(m_cRaam.m_ideValitud);
-            if (cIsik == null) { return; }
 
             // Arvutame lehekülje suuruse
             m_cPrintLeht = new Size(

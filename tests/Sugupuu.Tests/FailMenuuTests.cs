@@ -179,22 +179,48 @@ namespace Sugupuu.Tests
             Assert.True(salvesta());
             Assert.Contains("1 NAME Juhan /Tamm/", File.ReadAllText(ged));
 
-            string kaust2 = Abi.Kaust();
-            var fail = VastaFail(ged);
-            var import = Abi.Vasta<ImportGEDCOMDlg>(d =>
-            {
-                Abi.Väli<TextBox>(d, "ProjektiNimiBoks").Text = "Imporditud";
-                Abi.Väli<TextBox>(d, "ProjektiKaustBoks").Text = kaust2;
-                Abi.Klõpsa(d, "OKNupp");
-            });
-            Abi.Klõpsa(raam, "FailImpordiGEDCOMÜksus");
-            Assert.True(import() && fail());
+            string kaust2 = Impordi(raam, ged);
 
             Assert.Equal(kaust2, raam.m_strProjektiKaust);
             Assert.Equal("Family Tree Builder - Imporditud", raam.Text);
             Assert.Equal(strEnne, Kirjeldus(raam));
             Assert.Equal(3, File.ReadAllLines(Path.Combine(kaust2, "ISIKUD.txt")).Length);
             Assert.Equal(2, File.ReadAllLines(Path.Combine(kaust2, "PEREKONNAD.txt")).Length);
+        }
+
+        /// <summary>File > Import GEDCOM of the file into a new project "Imporditud"; returns its folder.</summary>
+        static string Impordi(RaamAken raam, string ged)
+        {
+            string kaust = Abi.Kaust();
+            var fail = VastaFail(ged);
+            var import = Abi.Vasta<ImportGEDCOMDlg>(d =>
+            {
+                Abi.Väli<TextBox>(d, "ProjektiNimiBoks").Text = "Imporditud";
+                Abi.Väli<TextBox>(d, "ProjektiKaustBoks").Text = kaust;
+                Abi.Klõpsa(d, "OKNupp");
+            });
+            Abi.Klõpsa(raam, "FailImpordiGEDCOMÜksus");
+            Assert.True(import() && fail());
+            return kaust;
+        }
+
+        /// <summary>A file with LF line ends is read in the character set it names; CONT lines continue a note.</summary>
+        [Fact]
+        public void GedcomLfFailJaMitmeRealineMärge()
+        {
+            var raam = Abi.Raam();
+            string ged = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ged");
+            File.WriteAllText(ged, "0 HEAD\n1 CHAR UTF-8\n0 @I1@ INDI\n1 NAME Jüri /Õunapuu/\n1 NOTE Esimene\n2 CONT Teine\n1 FAMS @F1@\n0 @F1@ FAM\n1 HUSB @I1@\n0 TRLR\n");
+            Impordi(raam, ged);
+            ISIK jüri = raam.m_arrISIK[0];
+            Assert.Equal("Jüri Õunapuu", jüri.TooNimi());
+            Assert.Equal("Esimene\r\nTeine", jüri.m_arrMÄRKMED[0].m_strMärkmed);
+
+            ged += ".ged";
+            var salvesta = VastaFail(ged);
+            Abi.Klõpsa(raam, "FailEkspordiGEDCOMÜksus");
+            Assert.True(salvesta());
+            Assert.Contains("1 NOTE Esimene\r\n2 CONT Teine\r\n", File.ReadAllText(ged));
         }
 
         [Fact]
@@ -246,6 +272,36 @@ namespace Sugupuu.Tests
             vaade.m_nShiftKursor = 0;
             Abi.Kutsu(vaade, "KopeeriÜksus_Click", null, EventArgs.Empty);
             Assert.Equal("Family", Clipboard.GetText());
+        }
+
+        /// <summary>A report refreshed with no person selected keeps its pages.</summary>
+        [Fact]
+        public void AruandeLehedJäävadIlmaValitudIsikuta()
+        {
+            var raam = Projekt();
+            var cPrintAruanne = new print.PrintAruanne(raam);
+            cPrintAruanne.VarskendaAruanne(raam.m_ARUANNEVALIKUD, 100);
+            int nLehti = cPrintAruanne.TooPrindiLehed().Count;
+            raam.m_ideValitud = new IDE();
+            cPrintAruanne.VarskendaAruanne(raam.m_ARUANNEVALIKUD, 100);
+            Assert.Equal(nLehti, cPrintAruanne.TooPrindiLehed().Count);
+        }
+
+        /// <summary>A repaint of the diagram draws the page at the chosen zoom.</summary>
+        [Fact]
+        public void JooniseUuestiJoonistusKasutabSuumi()
+        {
+            var raam = Projekt();
+            Abi.Kutsu(raam, "JarVertÜksus_Click", null, EventArgs.Empty);
+            var aken = Abi.Väli<suguaken.JoonisedAken>(raam.m_cTegevusedPaneel.m_cSugupuuPaneel, "m_cJoonisedAken");
+            var ümbris = Abi.Väli<sisuaken.joonis.JoonisÜmbris>(aken, "m_cJoonisÜmbris");
+            Abi.Väli<TrackBar>(aken, "m_cSuumRada").Value = 50;
+            var vaade = Abi.Väli<Control>(ümbris, "m_cVaade");
+            var bm = new Bitmap(vaade.Width, vaade.Height);
+            using (var g = Graphics.FromImage(bm)) ümbris.Joonista(g);
+            // Just right of the half-size page, whose margin is 16 pixels on each side.
+            int x = Abi.Väli<Bitmap>(ümbris, "m_bmJOONIS").Width / 2 + 2 * 16 + 2;
+            Assert.Equal(SystemColors.AppWorkspace.ToArgb(), bm.GetPixel(x, 2).ToArgb());
         }
 
         [Fact]

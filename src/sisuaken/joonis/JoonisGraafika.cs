@@ -375,20 +375,26 @@ namespace Sugupuu.sisuaken.joonis
         }
 
         /// <summary>
-        /// The paint path draws the bitmap unscaled, and the page is not offset by the scroll
-        /// values. It can differ from VärskendaGraafika when zoom is not 100.
+        /// The paint path draws the page and the bitmap zoomed and scrolled as VärskendaGraafika
+        /// does.
         /// </summary>
         public void Joonista(Graphics g)
         {
             var cBMPSuurus = m_bmJOONIS.Size;
+            var cBMPSuurusZoom = new Size(
+                cBMPSuurus.Width * m_nJoonisSuum / 100,
+                cBMPSuurus.Height * m_nJoonisSuum / 100);
 
             g.FillRectangle(SystemBrushes.AppWorkspace,
                 new Rectangle(0, 0, m_cVaade.Width, m_cVaade.Height));
             g.FillRectangle(SystemBrushes.Window,
-                new Rectangle(0, 0, cBMPSuurus.Width + (2 * m_cVaadeServ.Width),
-                    cBMPSuurus.Height + (2 * m_cVaadeServ.Height)));
+                new Rectangle(-m_cHoriKerija.Value, -m_cVertKerija.Value, cBMPSuurusZoom.Width + (2 * m_cVaadeServ.Width),
+                    cBMPSuurusZoom.Height + (2 * m_cVaadeServ.Height)));
             g.DrawImage(m_bmJOONIS,
-                new Point(m_cVaadeServ.Width - m_cHoriKerija.Value, m_cVaadeServ.Height - m_cVertKerija.Value));
+                new Rectangle(m_cVaadeServ.Width - m_cHoriKerija.Value, m_cVaadeServ.Height - m_cVertKerija.Value,
+                    cBMPSuurusZoom.Width, cBMPSuurusZoom.Height),
+                new Rectangle(0, 0, cBMPSuurus.Width, cBMPSuurus.Height),
+                GraphicsUnit.Pixel);
         }
 
         /// <summary>
