@@ -341,31 +341,10 @@ namespace Sugupuu.sisuaken.joonis
                 return;
 
             var cGraafika = m_cVaade.CreateGraphics();
-            var cBMPSuurus = m_bmJOONIS.Size;
-
-            var cBMPSuurusZoom = new Size(
-                cBMPSuurus.Width * m_nJoonisSuum / 100,
-                cBMPSuurus.Height * m_nJoonisSuum / 100);
-
             var cBuffer = new Bitmap(m_cVaade.Width, m_cVaade.Height);
             var cBufferGraafika = Graphics.FromImage(cBuffer);
 
-            cBufferGraafika.FillRectangle(SystemBrushes.AppWorkspace,
-                new Rectangle(0, 0, m_cVaade.Width, m_cVaade.Height));
-            // The white page is the zoomed drawing plus the margin, shifted by the scroll position
-            // so it moves with the drawing.
-            cBufferGraafika.FillRectangle(SystemBrushes.Window,
-                new Rectangle(
-                    -m_cHoriKerija.Value,
-                    -m_cVertKerija.Value,
-                    cBMPSuurusZoom.Width + (2 * m_cVaadeServ.Width),
-                    cBMPSuurusZoom.Height + (2 * m_cVaadeServ.Height)));
-
-            cBufferGraafika.DrawImage(m_bmJOONIS,
-                new Rectangle(m_cVaadeServ.Width - m_cHoriKerija.Value, m_cVaadeServ.Height - m_cVertKerija.Value,
-                    cBMPSuurusZoom.Width, cBMPSuurusZoom.Height),
-                new Rectangle(0, 0, cBMPSuurus.Width, cBMPSuurus.Height),
-                GraphicsUnit.Pixel);
+            Joonista(cBufferGraafika);
 
             cGraafika.DrawImage(cBuffer, new Point(0, 0));
 
@@ -375,8 +354,8 @@ namespace Sugupuu.sisuaken.joonis
         }
 
         /// <summary>
-        /// The paint path draws the page and the bitmap zoomed and scrolled as VärskendaGraafika
-        /// does.
+        /// Draws the page and the bitmap zoomed and scrolled; the paint path and VärskendaGraafika's
+        /// buffer both use it.
         /// </summary>
         public void Joonista(Graphics g)
         {
@@ -387,6 +366,8 @@ namespace Sugupuu.sisuaken.joonis
 
             g.FillRectangle(SystemBrushes.AppWorkspace,
                 new Rectangle(0, 0, m_cVaade.Width, m_cVaade.Height));
+            // The white page is the zoomed drawing plus the margin, shifted by the scroll position
+            // so it moves with the drawing.
             g.FillRectangle(SystemBrushes.Window,
                 new Rectangle(-m_cHoriKerija.Value, -m_cVertKerija.Value, cBMPSuurusZoom.Width + (2 * m_cVaadeServ.Width),
                     cBMPSuurusZoom.Height + (2 * m_cVaadeServ.Height)));
